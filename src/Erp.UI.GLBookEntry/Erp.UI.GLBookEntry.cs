@@ -1,27 +1,15 @@
 namespace Erp.UI.App.GLBookEntry
 {
-    using Erp.Adapters.ACTType;
-    using Erp.Adapters.FiscalCal;
-    using Erp.Adapters.GLAcctDisp;
-    using Erp.Adapters.GLBook;
-    using Erp.Contracts.BO.GLBook;
     using Erp.UI.Controls.Combos;
-    using Infragistics.Shared;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.UltraWinStatusBar;
     using Infragistics.Win.UltraWinToolbars;
     using Ice.Core;
     using Ice.Lib;
-    using Ice.Lib.BrowserUI;
-    using Ice.Lib.CustomUI.UI;
-    using Ice.Lib.DataUtils;
     using Ice.Lib.Framework;
     using Ice.Lib.Framework.JobLib;
-    using Ice.Lib.Message;
     using Ice.Lib.Searches;
-    using Ice.Lib.Translation;
-    using Ice.Lib.UI;
     using System;
     using System.ComponentModel;
     using System.Data;
@@ -164,7 +152,7 @@ namespace Erp.UI.App.GLBookEntry
         
         private void GlBookPackageSegmentMapView_EpiViewNotification(Ice.Lib.Framework.EpiDataView view, Ice.Lib.Framework.EpiNotifyArgs args)
         {
-            this.mainPanel1.postingDockPanel1.conversionPanel1.esSegmentMapNotRequired.Visible = (this.trans.GLBookHasRow && (!this.trans.BookType.Equals(Erp.Contracts.BO.GLBook.BookType.Consolidation)) && (!view.HasRow));
+            this.mainPanel1.postingDockPanel1.conversionPanel1.esSegmentMapNotRequired.Visible = (this.trans.GLBookHasRow && (!this.trans.BookType.Equals(Erp.UI.App.GLBookEntry.BookType.Consolidation)) && (!view.HasRow));
         }
         
         private void GLBookEntryForm_AfterGetByID(object sender, System.EventArgs e)
@@ -972,7 +960,7 @@ namespace Erp.UI.App.GLBookEntry
         private void trans_ResetMenus()
         {
             this.baseToolbarsManager.Tools["EpiAddNewNEWGLACCOUNTMASKS"].SharedProps.Enabled = this.trans.GLBookHasRow;
-            this.baseToolbarsManager.Tools["EpiAddNewNEWLINK"].SharedProps.Enabled = (this.trans.GLBookHasRow && (this.trans.BookType != Erp.Contracts.BO.GLBook.BookType.Consolidation));
+            this.baseToolbarsManager.Tools["EpiAddNewNEWLINK"].SharedProps.Enabled = (this.trans.GLBookHasRow && (this.trans.BookType != Erp.UI.App.GLBookEntry.BookType.Consolidation));
             this.trans.DispREAccount = this.trans.REAccount;
         }
         
@@ -1051,7 +1039,7 @@ namespace Erp.UI.App.GLBookEntry
         
         protected override void OnClickRefresh()
         {
-            bool retval = this.trans.OnRefresh("ALL");
+            this.trans.OnRefresh("ALL");
         }
         
         protected override void OnClickClear()
@@ -1244,8 +1232,8 @@ namespace Erp.UI.App.GLBookEntry
         {
             this.trans_ResetMenus();
             this.mainPanel1.postingDockPanel1.conversionPanel1.cmbTargetSegment.DataSource = this.trans.GLBookCOASegmentsView.dataView;
-            this.mainPanel1.postingDockPanel1.conversionPanel1.cmbPackage.IsEpiReadOnly = (!view.HasRow) || (this.trans.BookType == Erp.Contracts.BO.GLBook.BookType.Consolidation);
-            this.mainPanel1.postingDockPanel1.conversionPanel1.grdConversion.IsEpiReadOnly = (!view.HasRow) || (this.trans.BookType == Erp.Contracts.BO.GLBook.BookType.Consolidation);
+            this.mainPanel1.postingDockPanel1.conversionPanel1.cmbPackage.IsEpiReadOnly = (!view.HasRow) || (this.trans.BookType == Erp.UI.App.GLBookEntry.BookType.Consolidation);
+            this.mainPanel1.postingDockPanel1.conversionPanel1.grdConversion.IsEpiReadOnly = (!view.HasRow) || (this.trans.BookType == Erp.UI.App.GLBookEntry.BookType.Consolidation);
             this.mainPanel1.postingDockPanel1.conversionPanel1.cmbTargetSegment.FilterColumns(new string[] {
                         "SegmentName"});
         }

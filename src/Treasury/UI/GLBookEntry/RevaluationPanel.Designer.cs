@@ -2,22 +2,15 @@ namespace Erp.UI.App.GLBookEntry
 {
    using System; 
    using Ice.Lib.Framework;
-   using Ice.Lib.Controls;
    using Ice.Lib.ExtendedProps;
-   using Ice.Lib.Customization;
    using Ice.Lib.Searches;
-   using Ice.Lib.DashboardCustomization;
    using Erp.UI.Controls;
-   using Ice.Lib.BrowserFramework;
    using System.ComponentModel;
    using System.Drawing;
    using System.Windows.Forms;
    using Infragistics.Win;
    using Infragistics.Win.UltraWinGrid;
-   using Infragistics.Win.UltraWinEditors;
    using Ice.Core;
-   using Ice.BO;
-   using Ice.Data;
    using Ice;
    
    /// <summary>  

@@ -13,9 +13,6 @@ namespace Erp.UI.App.GLBookEntry
     using Infragistics.Win;
     using Infragistics.Win.UltraWinToolbars;
     using Infragistics.Win.UltraWinGrid;
-    using Infragistics.Win.UltraWinTree;
-    using Infragistics.Win.UltraWinEditors;
-    using Infragistics.Shared;
     using Erp;
     using Erp.UI.Controls;
     using Erp.UI.App.GLBookEntry;

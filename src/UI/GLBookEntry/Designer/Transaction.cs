@@ -13,14 +13,8 @@ namespace Erp.UI.App.GLBookEntry
     using Ice.Lib.Framework;
     using Ice.Lib.Searches;
     using Ice.Lib.ExtendedProps;
-    using Ice.Lib.Customization;
-    using Ice.Bpm;
-    using Ice.Contracts;
-    using Ice.UI;
-    using Ice.BO;
     using Erp.UI;
     using Erp.BO;
-    using Epicor.ServiceModel.Channels;
 
     
     /// <summary>
@@ -1694,7 +1688,7 @@ namespace Erp.UI.App.GLBookEntry
                         else
                         {
 
-                        if (base.LastView.ViewName == "PostingRulesPackagesTable" ||
+                        if (base.LastView.ViewName == "PostingRulesPackage" ||
                             base.LastView.ViewName == "GLBookPackageSegmentMap")
                             break;
 

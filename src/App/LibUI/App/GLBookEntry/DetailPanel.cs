@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using Ice.Lib.Framework;
-using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 

@@ -8,13 +8,8 @@ namespace Erp.UI.App.GLBookEntry
     using Ice.Core;
     using Ice.Lib;
     using Ice.Lib.Framework;
-    using Infragistics.Shared;
     using Infragistics.Win;
-    using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinDock;
-    using Infragistics.Win.UltraWinEditors;
-    using Infragistics.Win.UltraWinMaskedEdit;
-    using Infragistics.Win.UltraWinTree;
     using Infragistics.Win.UltraWinStatusBar;
     using Infragistics.Win.UltraWinToolbars;
 

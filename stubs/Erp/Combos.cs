@@ -1,0 +1,97 @@
+// Stand-in for Epicor's shared combos (Erp.UI.Controls.Combos): each lists its rows (value and description)
+// from the in-memory GLBookServer, re-read on RetrieveNow/ForceRefreshList.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Erp.BO;
+
+namespace Erp.UI.Controls.Combos
+{
+    /// <summary>Common part: a copy of a server table, narrowed by EpiFiltersAppend and constant EpiFiltersParams
+    /// ("NameColumn = value"); filters on values of other views ("?[...]") are not applied.</summary>
+    public abstract class ErpListCombo : Ice.Lib.Framework.EpiUltraCombo
+    {
+        protected ErpListCombo(string valueMember, string displayMember)
+        {
+            ValueMember = valueMember;
+            DisplayMember = displayMember;
+        }
+
+        protected abstract DataTable ListTable(GLBookServer server);
+
+        protected override object GetListData()
+        {
+            DataTable table = ListTable(GLBookServer.Current);
+            var filters = new List<string>();
+            if (EpiFiltersAppend != null) filters.AddRange(EpiFiltersAppend.Where(f => !string.IsNullOrWhiteSpace(f)).Select(f => "(" + f + ")"));
+            foreach (string p in EpiFiltersParams ?? new string[0])
+            {
+                string[] parts = (p ?? "").Split('=');
+                if (parts.Length != 2) continue;
+                string name = parts[0].Trim(), value = parts[1].Trim();
+                if (name.EndsWith("Column")) name = name.Substring(0, name.Length - 6);
+                if (!value.StartsWith("?") && table.Columns.Contains(name)) filters.Add(string.Format("{0} = '{1}'", name, value.Replace("'", "''")));
+            }
+            if (filters.Count == 0) return table;
+            try { return new DataView(table) { RowFilter = string.Join(" AND ", filters) }.ToTable(table.TableName); }
+            catch (Exception) { return table; }
+        }
+
+        protected static DataTable Copy(GLBookServer server, string table) { return server.T(table).Copy(); }
+    }
+
+    public class COACombo : ErpListCombo
+    {
+        public COACombo() : base("COACode", "Description") { }
+        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "COA"); }
+    }
+
+    public class CurrencyCombo : ErpListCombo
+    {
+        public CurrencyCombo() : base("CurrencyCode", "CurrDesc") { }
+        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "Currency"); }
+    }
+
+    public class FiscalCalCombo : ErpListCombo
+    {
+        public FiscalCalCombo() : base("FiscalCalendarID", "Description") { }
+        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "FiscalCal"); }
+    }
+
+    public class PostingRulesPackageCombo : ErpListCombo
+    {
+        public PostingRulesPackageCombo() : base("Package", "PackageName") { }
+        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "PostingRulesPackage"); }
+    }
+
+    public class GLCTAcctContextCombo : ErpListCombo
+    {
+        public GLCTAcctContextCombo() : base("GLAcctContext", "GLAcctContext") { }
+        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "GLCTAcctCntxt"); }
+    }
+
+    public class RateTypeGrpCombo : ErpListCombo
+    {
+        public RateTypeGrpCombo() : base("RateGrpCode", "Description") { }
+        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "CurrRateGrp"); }
+    }
+
+    public class GLBookRevalueOptCombo : ErpListCombo
+    {
+        public GLBookRevalueOptCombo() : base("RevalueOpt", "RevalueOptDesc") { }
+        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "RevalueOpt"); }
+    }
+
+    public class GLBookCombo : ErpListCombo
+    {
+        public GLBookCombo() : base("BookID", "Description") { }
+        protected override DataTable ListTable(GLBookServer server) { return server.BookList(); }
+    }
+
+    public class COAMapListCombo : ErpListCombo
+    {
+        public COAMapListCombo() : base("COAMapUID", "Description") { }
+        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "COAMap"); }
+    }
+}
