@@ -445,7 +445,10 @@ namespace Infragistics.Win.UltraWinGrid
             var args = new CellDataErrorEventArgs(false, e.Exception);
             OnCellDataError(args);
             e.Cancel = args.StayInEditMode;
-            if (!args.StayInEditMode) Try(() => grid.CancelEdit());
+            if (args.StayInEditMode) return;
+            bool focused = grid.ContainsFocus;
+            Try(() => grid.CancelEdit());
+            if (focused && !grid.ContainsFocus) grid.Focus();
         }
 
         static void Try(Action action)
@@ -500,25 +503,25 @@ namespace Infragistics.Win.UltraWinGrid
         sealed class InnerGrid : DataGridView
         {
             readonly UltraGrid owner;
-            Keys echoKey;
-            int echoAt;
+            Keys dialogEcho, keyDownEcho;
+            int dialogAt, keyDownAt;
 
             public InnerGrid(UltraGrid owner) { this.owner = owner; }
 
-            /// <summary>
-            /// A key that ProcessDialogKey raised but did not consume comes back as a KeyDown (of the grid or of its
-            /// editing control): that echo must not raise the UltraGrid's KeyDown a second time.
-            /// </summary>
-            bool IsEcho(Keys key)
+            // One key press can arrive several times: a key ProcessDialogKey raised but did not consume comes back as
+            // a KeyDown, and a key that starts editing is sent again to the editing control. Those echoes must not
+            // raise the UltraGrid's KeyDown a second time.
+            static bool IsEcho(ref Keys echo, int at, Keys key)
             {
-                bool echo = key == echoKey && unchecked(Environment.TickCount - echoAt) < 1000;
-                echoKey = Keys.None;
-                return echo;
+                bool result = key == echo && unchecked(Environment.TickCount - at) < 1000;
+                echo = Keys.None;
+                return result;
             }
 
             internal void EditingKeyDown(object sender, KeyEventArgs e)
             {
-                if (!IsEcho(e.KeyData)) owner.RaiseKeyDown(e);
+                bool echo = IsEcho(ref dialogEcho, dialogAt, e.KeyData) | IsEcho(ref keyDownEcho, keyDownAt, e.KeyData);
+                if (!echo) owner.RaiseKeyDown(e);
             }
 
             protected override bool ProcessDialogKey(Keys keyData)
@@ -526,14 +529,16 @@ namespace Infragistics.Win.UltraWinGrid
                 var e = new KeyEventArgs(keyData);
                 owner.RaiseKeyDown(e);
                 if (e.Handled || base.ProcessDialogKey(keyData)) return true;
-                echoKey = keyData;
-                echoAt = Environment.TickCount;
+                dialogEcho = keyData;
+                dialogAt = Environment.TickCount;
                 return false;
             }
 
             protected override void OnKeyDown(KeyEventArgs e)
             {
-                if (!IsEcho(e.KeyData)) owner.RaiseKeyDown(e);
+                if (!IsEcho(ref dialogEcho, dialogAt, e.KeyData)) owner.RaiseKeyDown(e);
+                keyDownEcho = IsCurrentCellInEditMode ? Keys.None : e.KeyData;
+                keyDownAt = Environment.TickCount;
                 if (e.Handled) return;
                 if (e.KeyData == Keys.Insert || (e.KeyData == Keys.Delete && !IsCurrentCellInEditMode))
                 {

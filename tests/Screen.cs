@@ -1,0 +1,132 @@
+// Starts GL Book Entry as the example does (Launch -> Transaction -> GLBookEntryForm on the server stand-in's seed data)
+// and acts on it as a user does: tools and menus by their key, typed fields, grid rows, tree nodes.
+namespace GLBookEntry.Tests
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Reflection;
+    using System.Windows.Forms;
+    using Erp.UI.App.GLBookEntry;
+    using Ice.Lib;
+    using Ice.Lib.Framework;
+
+    public sealed class Screen : IDisposable
+    {
+        /// <summary>What the user answers to every message box; the texts shown are in EpiMessageBox.Shown.</summary>
+        public DialogResult Answer = DialogResult.Yes;
+
+        public Screen(string bookID = null)
+        {
+            Erp.BO.GLBookServer.Reset();
+            EpiMessageBox.Shown.Clear();
+            EpiMessageBox.TestAnswer = (text, caption) => this.Answer;
+            Ice.Lib.Searches.SearchPicker.TestPick = null;
+            Ice.Lib.App.Launch launch = new Ice.Lib.App.Launch();
+            launch.Session = new Ice.Core.Session();
+            this.Form = (GLBookEntryForm)launch.Start(new LaunchFormOptions { ValueIn = bookID });
+            this.Form.Show();
+            Application.DoEvents();
+        }
+
+        public GLBookEntryForm Form { get; private set; }
+
+        public Transaction Trans { get { return Get<Transaction>(this.Form, "trans"); } }
+
+        public MainPanel Main { get { return Get<MainPanel>(this.Form, "mainPanel1"); } }
+
+        public Erp.Adapters.GLBookAdapter Adapter { get { return Get<Erp.Adapters.GLBookAdapter>(this.Trans, "adapter"); } }
+
+        public List<string> Shown { get { return EpiMessageBox.Shown; } }
+
+        public static T Get<T>(object owner, string field)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (info != null)
+                    return (T)info.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, field);
+        }
+
+        /// <summary>The menu or tool bar item of a tool key.</summary>
+        public ToolStripItem Tool(string key)
+        {
+            foreach (Control control in this.Form.Controls)
+                foreach (Control strip in Flatten(control))
+                    if (strip is ToolStrip)
+                    {
+                        ToolStripItem item = Find(((ToolStrip)strip).Items, key);
+                        if (item != null)
+                            return item;
+                    }
+            throw new ArgumentException("No tool " + key);
+        }
+
+        private static ToolStripItem Find(ToolStripItemCollection items, string key)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                if (item.Name == key)
+                    return item;
+                ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+                ToolStripItem inner = dropDown != null ? Find(dropDown.DropDownItems, key) : null;
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
+        public void Click(string toolKey)
+        {
+            ToolStripItem item = this.Tool(toolKey);
+            if (!item.Enabled)
+                throw new InvalidOperationException(toolKey + " is disabled");
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a value into a field and leaves it, so that it validates.</summary>
+        public void Type(TextBox field, string text)
+        {
+            this.Sheet(field);
+            field.Focus();
+            field.Text = text;
+            field.Modified = true;
+            this.Form.SelectNextControl(field, true, true, true, true);
+            Application.DoEvents();
+        }
+
+        /// <summary>Brings the sheet holding a control to the front, as a click on its tab does.</summary>
+        public void Sheet(Control control)
+        {
+            for (Control c = control; c != null; c = c.Parent)
+                if (c is TabPage)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Application.DoEvents();
+        }
+
+        public static IEnumerable<Control> Flatten(Control root)
+        {
+            yield return root;
+            foreach (Control child in root.Controls)
+                foreach (Control c in Flatten(child))
+                    yield return c;
+        }
+
+        public DataRow Stored(string table, string filter)
+        {
+            DataRow[] rows = Erp.BO.GLBookServer.Current.Db.Tables[table].Select(filter);
+            return rows.Length > 0 ? rows[0] : null;
+        }
+
+        public void Dispose()
+        {
+            this.Answer = DialogResult.No;
+            this.Form.Dispose();
+            EpiMessageBox.TestAnswer = null;
+            Application.DoEvents();
+        }
+    }
+}
