@@ -353,11 +353,7 @@ namespace Ice.Lib.Framework
             else if (control is EpiCheckBox)
                 ((EpiCheckBox)control).CheckedChanged += delegate { this.Write(b, ((EpiCheckBox)control).Checked); };
             else if (control is TextBox)
-                control.Validated += delegate
-                {
-                    if (!(control is EpiTextBox && ((EpiTextBox)control).EpiKeyField))
-                        this.Write(b, control.Text);
-                };
+                control.Validated += delegate { this.Write(b, control.Text); };
             foreach (var handler in this.trans.ContextHandlers)
             {
                 if (handler.Key != binding)
