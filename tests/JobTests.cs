@@ -116,5 +116,98 @@ namespace GLBookEntry.Tests
                 Assert.Equal("3000|10|00", screen.Stored("GLBook", "BookID = 'MAIN'")["REAccount"]);
             }
         }
+
+        /// <summary>The search dialog picks the listed row whose column holds the value.</summary>
+        private static void PickInSearch(string column, string value)
+        {
+            Ice.Lib.Searches.SearchPicker.TestPick = rows =>
+            {
+                for (int i = 0; i < rows.Count; i++)
+                    if (rows[i][column].ToString() == value)
+                        return i;
+                return -1;
+            };
+        }
+
+        private static T Get<T>(object owner, string field)
+        {
+            return Screen.Get<T>(owner, field);
+        }
+
+        [Fact]
+        public void Job08_RevaluationAccounts()
+        {
+            using (Screen screen = new Screen("MAIN"))
+            {
+                Erp.UI.App.GLBookEntry.RevaluationPanel reval = screen.Main.revaluationPanel1;
+                PickInSearch("GLAccount", "7200|00|20");
+                screen.Press(reval, "btnAcctGain");
+                Assert.Equal("7200|00|20", screen.Trans.view.dataView[0]["GainAccount"]);
+                PickInSearch("GLAccount", "7100|00|20");
+                reval.glAcctLoss.ContextMenuStrip.Items[0].PerformClick();
+                Assert.Equal("7100|00|20", screen.Trans.view.dataView[0]["LossAccount"]);
+                screen.Click("SaveTool");
+                Assert.Equal("7200|00|20", screen.Stored("GLBook", "BookID = 'MAIN'")["GainAccount"]);
+            }
+        }
+
+        [Fact]
+        public void Job09_RoundingAccountAndNaturalAccountRange()
+        {
+            using (Screen screen = new Screen("MAIN"))
+            {
+                PickInSearch("GLAccount", "1000|00|00");
+                screen.Press(screen.Main.postingDockPanel1.postingdetailPanel1, "btnRndAccount");
+                PickInSearch("SegmentCode", "2000");
+                screen.Press(screen.Main.reportPanel1, "btnFromNatAcct");
+                PickInSearch("SegmentCode", "5000");
+                screen.Press(screen.Main.reportPanel1, "btnToNatAcct");
+                DataRowView book = screen.Trans.view.dataView[0];
+                Assert.Equal("1000|00|00", book["RndAccount"]);
+                Assert.Equal("2000", book["FromNatAccount"]);
+                Assert.Equal("5000", book["ToNatAccount"]);
+            }
+        }
+
+        [Fact]
+        public void Job10_MapABookAndRefuseASourceLinkedTwice()
+        {
+            using (Screen screen = new Screen("MAIN"))
+            {
+                Erp.UI.App.GLBookEntry.BookDetailPanel link = screen.Main.postingDockPanel1.bookDockPanel1.bookdetailPanel1;
+                Ice.Lib.Framework.EpiDataView links = screen.Trans.mapBookView;
+                screen.Click("EpiAddNewNEWLINK");
+                screen.Sheet(link.cboBook);
+                link.cboBook.Focus();
+                link.cboBook.Value = "GROUP";
+                Assert.Equal("GROUP", links.dataView[links.Row]["SrcBookCOA"]);
+                Screen.Get<Ice.Lib.Framework.EpiUltraCombo>(link, "cboMap").Value = 3;
+                screen.Click("SaveTool");
+                Assert.NotNull(screen.Stored("MapBook", "TrgBook = 'MAIN' AND SrcBook = 'GROUP'"));
+                screen.Click("EpiAddNewNEWLINK");
+                link.cboBook.Value = "GROUP";
+                Assert.Contains(screen.Shown, t => t.Contains("GROUP"));
+                Assert.Equal("", links.dataView[links.Row]["SrcBook"].ToString());
+            }
+        }
+
+        [Fact]
+        public void Job11_MapTheTransactionTypesOfALink()
+        {
+            using (Screen screen = new Screen("GROUP"))
+            {
+                Erp.UI.App.GLBookEntry.BookDetailPanel link = screen.Main.postingDockPanel1.bookDockPanel1.bookdetailPanel1;
+                Ice.Lib.Framework.EpiDataView types = Get<Ice.Lib.Framework.EpiDataView>(screen.Trans, "mapACTTypeView");
+                Assert.True(types.dataView.Count > 0);
+                DataTable mapped = Erp.BO.GLBookServer.Current.Db.Tables["ACTTypeBook"];
+                int before = mapped.Select("TrgBook = 'GROUP'").Length;
+                screen.Press(link, "btnDisable");
+                Assert.True(screen.Trans.MapACTTypeWasModified);
+                screen.Press(link, "btnUpdate");
+                Assert.False(screen.Trans.MapACTTypeWasModified);
+                Assert.True(mapped.Select("TrgBook = 'GROUP'").Length < before);
+                Assert.NotEmpty(Erp.BO.GLBookServer.Current.Db.Tables["ChgLog"].Rows.Cast<DataRow>());
+            }
+        }
     }
 }

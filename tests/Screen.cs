@@ -107,6 +107,15 @@ namespace GLBookEntry.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Brings the button's sheet to the front and clicks it.</summary>
+        public void Press(Control panel, string buttonField)
+        {
+            Button button = Get<Button>(panel, buttonField);
+            this.Sheet(button);
+            button.PerformClick();
+            Application.DoEvents();
+        }
+
         public static IEnumerable<Control> Flatten(Control root)
         {
             yield return root;

@@ -330,7 +330,7 @@ namespace Ice.Lib.Framework
                 grid.DataSource = view.dataView;
                 grid.AfterRowActivate += delegate
                 {
-                    if (this.refreshing || grid.ActiveRow == null)
+                    if (this.refreshing || grid.ActiveRow == null || !grid.ContainsFocus)
                         return;
                     this.trans.LastView = view;
                     view.Row = grid.ActiveRow.Index;

@@ -252,8 +252,6 @@ namespace Ice.Lib.Framework
             {
                 if (this.row >= this.data.Count)
                     this.Row = this.data.Count - 1;
-                else if (this.row < 0 && this.data.Count > 0)
-                    this.Row = 0;
                 this.Changed();
             }
             finally

@@ -508,19 +508,15 @@ namespace Infragistics.Win.UltraWinGrid
 
             public InnerGrid(UltraGrid owner) { this.owner = owner; }
 
-            // One key press can arrive several times: a key ProcessDialogKey raised but did not consume comes back as
-            // a KeyDown, and a key that starts editing is sent again to the editing control. Those echoes must not
-            // raise the UltraGrid's KeyDown a second time.
-            static bool IsEcho(ref Keys echo, int at, Keys key)
-            {
-                bool result = key == echo && unchecked(Environment.TickCount - at) < 1000;
-                echo = Keys.None;
-                return result;
-            }
+            // One key press can arrive several times: a key ProcessDialogKey raised but did not consume comes back as a
+            // KeyDown (of the grid, and of the editing control when it starts editing), and a key the grid's KeyDown saw
+            // may be sent again to the editing control. Those echoes must not raise the UltraGrid's KeyDown again.
+            static bool Matches(Keys echo, int at, Keys key) => key == echo && unchecked(Environment.TickCount - at) < 500;
 
             internal void EditingKeyDown(object sender, KeyEventArgs e)
             {
-                bool echo = IsEcho(ref dialogEcho, dialogAt, e.KeyData) | IsEcho(ref keyDownEcho, keyDownAt, e.KeyData);
+                bool echo = Matches(dialogEcho, dialogAt, e.KeyData) || Matches(keyDownEcho, keyDownAt, e.KeyData);
+                keyDownEcho = Keys.None;
                 if (!echo) owner.RaiseKeyDown(e);
             }
 
@@ -528,7 +524,11 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var e = new KeyEventArgs(keyData);
                 owner.RaiseKeyDown(e);
-                if (e.Handled || base.ProcessDialogKey(keyData)) return true;
+                if (e.Handled) return true;
+                bool hadFocus = ContainsFocus;
+                bool done = base.ProcessDialogKey(keyData);
+                if (hadFocus && !ContainsFocus && !IsCurrentCellInEditMode && CanFocus) Focus(); // Mono drops focus when Escape cancels an edit
+                if (done) return true;
                 dialogEcho = keyData;
                 dialogAt = Environment.TickCount;
                 return false;
@@ -536,7 +536,9 @@ namespace Infragistics.Win.UltraWinGrid
 
             protected override void OnKeyDown(KeyEventArgs e)
             {
-                if (!IsEcho(ref dialogEcho, dialogAt, e.KeyData)) owner.RaiseKeyDown(e);
+                bool echo = Matches(dialogEcho, dialogAt, e.KeyData);
+                dialogEcho = Keys.None;
+                if (!echo) owner.RaiseKeyDown(e);
                 keyDownEcho = IsCurrentCellInEditMode ? Keys.None : e.KeyData;
                 keyDownAt = Environment.TickCount;
                 if (e.Handled) return;

@@ -200,7 +200,13 @@ namespace Infragistics.Win.UltraWinToolbars
         public string Text { get; set; }
         /// <summary>Shown as a MenuStrip. When no toolbar is flagged, the first toolbar holding only popup menus is the menu bar.</summary>
         public bool IsMainMenuBar { get; set; }
-        public bool Visible { get; set; } = true;
+        bool visible = true;
+        public bool Visible
+        {
+            get => visible;
+            set { visible = value; Manager?.ToolbarChanged(this); }
+        }
+
         public int DockedColumn { get; set; }
         public int DockedRow { get; set; }
         public Size FloatingSize { get; set; }
@@ -226,6 +232,7 @@ namespace Infragistics.Win.UltraWinToolbars
             toolbar.Manager = manager;
             foreach (ToolBase t in toolbar.Tools) t.Attach(manager);
             toolbars.Add(toolbar);
+            manager.ToolbarChanged(toolbar);
         }
 
         public void AddRange(UltraToolbar[] toolbars)
@@ -268,7 +275,8 @@ namespace Infragistics.Win.UltraWinToolbars
         readonly Dictionary<string, List<ToolStripItemCollection>> menus = new Dictionary<string, List<ToolStripItemCollection>>();
         readonly Dictionary<UltraToolbar, ToolStrip> strips = new Dictionary<UltraToolbar, ToolStrip>();
         readonly HashSet<ToolBase> watched = new HashSet<ToolBase>();
-        Control container;
+        Control container, host;
+        UltraToolbar mainMenuBar;
         bool initializing, built;
 
         public UltraToolbarsManager()
@@ -331,20 +339,9 @@ namespace Infragistics.Win.UltraWinToolbars
             if (built || initializing || container == null) return;
             built = true;
             List<UltraToolbar> ordered = Toolbars.OrderBy(t => t.DockedRow).ThenBy(t => t.DockedColumn).ToList();
-            UltraToolbar main = ordered.FirstOrDefault(t => t.IsMainMenuBar)
+            mainMenuBar = ordered.FirstOrDefault(t => t.IsMainMenuBar)
                 ?? ordered.FirstOrDefault(t => t.Tools.Count > 0 && t.Tools.All(x => x.Root is PopupMenuTool));
-            foreach (UltraToolbar toolbar in ordered)
-            {
-                ToolStrip strip = toolbar == main ? new MenuStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
-                strip.Name = toolbar.Key;
-                strip.Text = toolbar.Text;
-                strip.Dock = DockStyle.Top;
-                strip.Visible = toolbar.Visible;
-                strips[toolbar] = strip;
-                foreach (ToolBase tool in toolbar.Tools.ToList()) AddItem(strip.Items, tool, toolbar == main ? Place.MenuBar : Place.ToolBar, 0);
-            }
-
-            Control host = container.Controls.OfType<UltraToolbarsDockArea>()
+            host = container.Controls.OfType<UltraToolbarsDockArea>()
                 .FirstOrDefault(a => a.ToolbarsManager == this && a.DockedPosition == DockedPosition.Top);
             if (host == null)
             {
@@ -352,9 +349,37 @@ namespace Infragistics.Win.UltraWinToolbars
                 container.Controls.Add(host);
             }
             // The control added last docks first: add the lowest toolbar first so the menu bar ends up on top.
-            for (int i = ordered.Count - 1; i >= 0; i--) host.Controls.Add(strips[ordered[i]]);
-            host.Height = ordered.Where(t => t.Visible).Sum(t => strips[t].PreferredSize.Height);
-            if (main != null && container is Form form) form.MainMenuStrip = (MenuStrip)strips[main];
+            for (int i = ordered.Count - 1; i >= 0; i--) host.Controls.Add(MakeStrip(ordered[i]));
+            if (mainMenuBar != null && container is Form form) form.MainMenuStrip = (MenuStrip)strips[mainMenuBar];
+            SizeHost();
+        }
+
+        ToolStrip MakeStrip(UltraToolbar toolbar)
+        {
+            bool menuBar = toolbar == mainMenuBar;
+            ToolStrip strip = menuBar ? new MenuStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+            strip.Name = toolbar.Key;
+            strip.Text = toolbar.Text;
+            strip.Dock = DockStyle.Top;
+            strip.Visible = toolbar.Visible;
+            strips[toolbar] = strip;
+            foreach (ToolBase tool in toolbar.Tools.ToList()) AddItem(strip.Items, tool, menuBar ? Place.MenuBar : Place.ToolBar, 0);
+            return strip;
+        }
+
+        void SizeHost() => host.Height = strips.Where(p => p.Key.Visible).Sum(p => p.Value.PreferredSize.Height);
+
+        /// <summary>A toolbar added after the build goes below the others; a visibility change resizes the area.</summary>
+        internal void ToolbarChanged(UltraToolbar toolbar)
+        {
+            if (!built) return;
+            if (!strips.TryGetValue(toolbar, out ToolStrip strip))
+            {
+                host.Controls.Add(strip = MakeStrip(toolbar));
+                host.Controls.SetChildIndex(strip, 0);
+            }
+            strip.Visible = toolbar.Visible;
+            SizeHost();
         }
 
         /// <summary>A tool was added to a popup menu or a toolbar at run time: show it at once if already built.</summary>
