@@ -209,5 +209,105 @@ namespace GLBookEntry.Tests
                 Assert.NotEmpty(Erp.BO.GLBookServer.Current.Db.Tables["ChgLog"].Rows.Cast<DataRow>());
             }
         }
+
+        [Fact]
+        public void Job12_PostingRulePackagesAndSegmentMap()
+        {
+            using (Screen screen = new Screen("MAIN"))
+            {
+                Erp.UI.App.GLBookEntry.ConversionPanel conversion = screen.Main.postingDockPanel1.conversionPanel1;
+                Ice.Lib.Framework.EpiDataView map = screen.Trans.glBookPackageSegmentMapView;
+                screen.Sheet(conversion);
+                Screen.Get<Ice.Lib.Framework.EpiUltraCombo>(conversion, "cmbPackage").Value = "Local";
+                Assert.True(map.dataView.Count > 0);
+                Assert.All(map.dataView.Cast<DataRowView>(), r => Assert.Equal("Local", r["Package"]));
+                int source = (int)map.dataView[0]["SourceSegmentNbr"];
+                screen.Edit(conversion.grdConversion, 0, "TargetSegmentNbr", "Department");
+                Assert.Equal(3, map.dataView[0]["TargetSegmentNbr"]);
+                screen.Click("SaveTool");
+                Assert.Equal(3, screen.Stored("GLBookPackageSegmentMap", "BookID = 'MAIN' AND Package = 'Local' AND SourceSegmentNbr = " + source)["TargetSegmentNbr"]);
+                Assert.Contains(screen.Shown, t => t.StartsWith(Ice.Lib.Framework.EpiString.GetString("RevisionsReview")));
+            }
+        }
+
+        [Fact]
+        public void Job13_ValidationRulesAndRevert()
+        {
+            using (Screen screen = new Screen("MAIN"))
+            {
+                Ice.Lib.Framework.EpiUltraGrid grid = screen.Main.postingDockPanel1.validationPanel1.grdValidation;
+                Ice.Lib.Framework.EpiDataView rules = screen.Trans.validationView;
+                int rule1 = Enumerable.Range(0, rules.dataView.Count).First(i => (int)rules.dataView[i]["VRuleUID"] == 1);
+                screen.Edit(grid, rule1, "Action", "Error");
+                Assert.Equal("Error", rules.dataView[rule1]["Action"]);
+                Assert.Equal(4, screen.Main.postingDockPanel1.validationPanel1.cboAction.Rows.Count);
+                screen.Click("Revert");
+                Assert.Equal(Ice.Lib.Framework.EpiString.GetString("AutocorrectWarning"), rules.dataView[rule1]["Action"]);
+                int rule9 = Enumerable.Range(0, rules.dataView.Count).First(i => (int)rules.dataView[i]["VRuleUID"] == 9);
+                screen.Select(grid, rule9);
+                Assert.Equal(rule9, rules.Row);
+                Assert.Equal(9, rules.dataView[rules.Row]["VRuleUID"]);
+                Assert.NotEqual(Infragistics.Win.UltraWinGrid.Activation.AllowEdit, grid.Rows[rule9].Activation);
+            }
+        }
+
+        [Fact]
+        public void Job14_TreeNavigation()
+        {
+            using (Screen screen = new Screen("MAIN"))
+            {
+                screen.Type(screen.Main.detailPanel1.txtKeyField, "GROUP");
+                Ice.Lib.Framework.JobLib.MethodTree tree = Screen.Get<Ice.Lib.Framework.JobLib.MethodTreePanel>(screen.Form, "epiTreeViewPanel1").MethodTree;
+                TreeNode group = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Group Reporting Book");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Main Book");
+                Assert.Equal("MAIN", screen.Trans.KeyField);
+                Assert.Equal("detailPanel1", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(screen.Main));
+                tree.SelectedNode = group.Nodes[0];
+                Assert.Equal("GROUP", screen.Trans.KeyField);
+                Assert.Equal("MAIN", screen.Trans.mapBookView.dataView[screen.Trans.mapBookView.Row]["SrcBook"]);
+                Erp.UI.App.GLBookEntry.BookDockPanel books = screen.Main.postingDockPanel1.bookDockPanel1;
+                Assert.Same(books.bookdetailPanel1, books.baseDockManager.ActivePane.Control);
+                Assert.True(books.bookdetailPanel1.Visible);
+            }
+        }
+
+        [Fact]
+        public void Job15_MenusFollowTheData()
+        {
+            using (Screen screen = new Screen())
+            {
+                Assert.False(screen.Tool("EpiAddNewNEWGLACCOUNTMASKS").Enabled);
+                screen.Type(screen.Main.detailPanel1.txtKeyField, "CONSOL");
+                Assert.True(screen.Tool("EpiAddNewNEWGLACCOUNTMASKS").Enabled);
+                Assert.False(screen.Tool("EpiAddNewNEWLINK").Enabled);
+                screen.Type(screen.Main.detailPanel1.txtKeyField, "MAIN");
+                Assert.True(screen.Tool("EpiAddNewNEWLINK").Enabled);
+                Assert.True(screen.Tool("DeleteTool").Enabled);
+                Erp.UI.App.GLBookEntry.ValidationPanel validation = screen.Main.postingDockPanel1.validationPanel1;
+                screen.Main.postingDockPanel1.baseDockManager.PaneFromControl(validation).Activate();
+                screen.Select(validation.grdValidation, 0);
+                Assert.False(screen.Tool("NewMenuTool").Enabled);
+                Assert.False(screen.Tool("DeleteTool").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Job16_PublicCallsForACaller()
+        {
+            using (Screen screen = new Screen("MAIN"))
+            {
+                string book, journal;
+                int number, line;
+                Assert.Equal(1, screen.Trans.CheckDataInGLJrnDtl("CAL", 2024, "", 3, null, null, 0, out book, out journal, out number, out line));
+                Assert.Equal("MAIN", book);
+                Ice.Lib.Framework.EpiGLAccountEditor account = screen.Main.retainedEarnPanel1.glaeStandardAccount;
+                Assert.True(screen.Trans.ValidateREAccount(account));
+                account.Value = "9999|00|00";
+                Assert.False(screen.Trans.ValidateREAccount(account));
+                DataRow current;
+                Assert.Equal(0, screen.Trans.GetCurrentRowFromLastView(out current));
+                Assert.Equal("MAIN", current["BookID"]);
+            }
+        }
     }
 }

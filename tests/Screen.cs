@@ -116,6 +116,31 @@ namespace GLBookEntry.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Selects a grid row as a click on it does.</summary>
+        public void Select(Infragistics.Win.UltraWinGrid.UltraGrid grid, int row)
+        {
+            this.Sheet(grid);
+            grid.Focus();
+            grid.ActiveRow = grid.Rows[row];
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a text into a grid cell, or picks it in the cell's drop-down, and leaves the cell.</summary>
+        public void Edit(Infragistics.Win.UltraWinGrid.UltraGrid grid, int row, string column, string text)
+        {
+            this.Select(grid, row);
+            DataGridView view = grid.GridView;
+            view.CurrentCell = view.Rows[row].Cells[column];
+            view.BeginEdit(true);
+            ComboBox combo = view.EditingControl as ComboBox;
+            if (combo != null)
+                combo.SelectedIndex = combo.FindStringExact(text);
+            else
+                view.EditingControl.Text = text;
+            view.EndEdit();
+            Application.DoEvents();
+        }
+
         public static IEnumerable<Control> Flatten(Control root)
         {
             yield return root;

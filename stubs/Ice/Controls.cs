@@ -332,8 +332,8 @@ namespace Ice.Lib.Framework
                 {
                     if (this.refreshing || grid.ActiveRow == null || !grid.ContainsFocus)
                         return;
-                    this.trans.LastView = view;
                     view.Row = grid.ActiveRow.Index;
+                    this.trans.LastView = view;
                 };
                 return;
             }

@@ -159,7 +159,7 @@ namespace Ice.Lib.Framework
                 if (last == value)
                     return;
                 this.Refilter();
-                if (this.EpiRowChanged != null)
+                if (this.EpiRowChanged != null && this.HasRow)
                     this.EpiRowChanged(new EpiRowChangedArgs(this, last, value));
                 this.Changed();
             }

@@ -143,11 +143,13 @@ namespace Ice.Lib.Framework.JobLib
                     for (int i = 0; i < binding.View.dataView.Count; i++)
                         this.Nodes.Add(this.MakeNode(binding, binding.View.dataView[i].Row));
                 }
-                JobTreeNode select = this.Find(this.Nodes, selectedKey);
                 EpiDataView rootView = this.bindings.Length > 0 ? this.bindings[0].View : null;
-                if (select == null && rootView != null && rootView.HasRow && rootView.Row < this.Nodes.Count)
-                    select = (JobTreeNode)this.Nodes[rootView.Row];
-                this.SelectedNode = select;
+                TreeNode current = rootView != null && rootView.HasRow && rootView.Row < this.Nodes.Count ? this.Nodes[rootView.Row] : null;
+                TreeNode select = this.Find(this.Nodes, selectedKey);
+                TreeNode root = select;
+                while (root != null && root.Parent != null)
+                    root = root.Parent;
+                this.SelectedNode = root == current ? select : current;
                 this.EndUpdate();
             }
             finally

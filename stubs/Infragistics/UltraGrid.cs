@@ -48,7 +48,6 @@ namespace Infragistics.Win.UltraWinGrid
             grid.CellEndEdit += (s, e) => CommitRow(e.RowIndex);
             grid.CurrentCellDirtyStateChanged += OnGridDirtyStateChanged;
             grid.DataBindingComplete += (s, e) => ApplyRowStates();
-            grid.RowsAdded += (s, e) => CheckRowCount();
             grid.EditingControlShowing += (s, e) =>
             {
                 e.Control.KeyDown -= grid.EditingKeyDown;
@@ -176,7 +175,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) UnwatchCombos();
+            if (disposing)
+            {
+                UnwatchCombos();
+                if (view != null) view.ListChanged -= OnViewListChanged;
+            }
             base.Dispose(disposing);
         }
 
@@ -201,7 +204,12 @@ namespace Infragistics.Win.UltraWinGrid
                 grid.Columns.Clear();
                 DataView old = view;
                 view = DataHelper.ResolveView(dataSource, dataMember);
-                if (view != old) rowCache.Clear();
+                if (view != old)
+                {
+                    rowCache.Clear();
+                    if (old != null) old.ListChanged -= OnViewListChanged;
+                    if (view != null) view.ListChanged += OnViewListChanged;
+                }
                 rowsFiltered = false;
                 if (view != null)
                 {
@@ -347,10 +355,10 @@ namespace Infragistics.Win.UltraWinGrid
             return -1;
         }
 
-        /// <summary>Mono's DataView can announce an added row twice, leaving the DataGridView a row too many: reset it afterwards.</summary>
-        void CheckRowCount()
+        /// <summary>Mono's DataView announces a row added by AddNew twice, leaving the DataGridView a row too many: reset it afterwards.</summary>
+        void OnViewListChanged(object sender, ListChangedEventArgs e)
         {
-            if (resyncPending || !IsHandleCreated || view == null || grid.Rows.Count <= view.Count) return;
+            if (e.ListChangedType != ListChangedType.ItemAdded || resyncPending || !IsHandleCreated) return;
             resyncPending = true;
             BeginInvoke(new Action(() =>
             {

@@ -244,7 +244,7 @@ namespace Infragistics.Win.UltraWinToolbars
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    /// <summary>The designer's dock areas: the top one hosts the toolbars; the others stay empty.</summary>
+    /// <summary>The designer's dock areas: the top one hosts the toolbars; the others stay empty and hidden.</summary>
     public class UltraToolbarsDockArea : Panel
     {
         DockedPosition position;
@@ -257,6 +257,7 @@ namespace Infragistics.Win.UltraWinToolbars
             set
             {
                 position = value;
+                Visible = value == DockedPosition.Top; // toolbars are only shown at the top
                 Dock = value == DockedPosition.Bottom ? DockStyle.Bottom : value == DockedPosition.Left ? DockStyle.Left
                     : value == DockedPosition.Right ? DockStyle.Right : DockStyle.Top;
             }
@@ -418,8 +419,10 @@ namespace Infragistics.Win.UltraWinToolbars
                 case ControlContainerTool host:
                     Control control = host.Control ?? (string.IsNullOrEmpty(host.ControlName) ? null : container.Controls.Find(host.ControlName, true).FirstOrDefault());
                     if (control == null) return null;
+                    Size size = control.Width > 1 ? control.Size : new Size(200, 22);
                     control.Visible = true;
-                    item = new ToolStripControlHost(control);
+                    control.MinimumSize = new Size(size.Width, 0); // else Mono's ToolStrip shrinks the host to the control's preferred width
+                    item = new ToolStripControlHost(control) { AutoSize = false, Size = size };
                     break;
                 default:
                     item = place == Place.ToolBar ? new ToolStripButton() : (ToolStripItem)new ToolStripMenuItem();
