@@ -353,7 +353,12 @@ namespace Ice.Lib.Framework
             else if (control is EpiCheckBox)
                 ((EpiCheckBox)control).CheckedChanged += delegate { this.Write(b, ((EpiCheckBox)control).Checked); };
             else if (control is TextBox)
-                control.Validated += delegate { this.Write(b, control.Text); };
+                control.Validated += delegate
+                {
+                    if (((TextBox)control).Modified)
+                        this.Write(b, control.Text);
+                    ((TextBox)control).Modified = false;
+                };
             foreach (var handler in this.trans.ContextHandlers)
             {
                 if (handler.Key != binding)
@@ -446,7 +451,7 @@ namespace Ice.Lib.Framework
                 ((EpiUltraCombo)b.Control).Value = value;
             else if (b.Control is EpiCheckBox)
                 ((EpiCheckBox)b.Control).Checked = value != null && value != DBNull.Value && Convert.ToBoolean(value);
-            else if (b.Control is TextBox && !b.Control.Focused)
+            else if (b.Control is TextBox && !((TextBox)b.Control).Modified)
                 b.Control.Text = value == null ? "" : value.ToString();
         }
     }

@@ -49,43 +49,19 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean AllowNull { get; set; }
         public Appearance Appearance { get; set; }
 
-        public object DataSource
-        {
-            get => dataSource;
-            set { dataSource = value; Rebind(); OnDataSourceChanged(EventArgs.Empty); }
-        }
+        public object DataSource { get => dataSource; set { dataSource = value; Rebind(); OnDataSourceChanged(EventArgs.Empty); } }
 
-        public string DataMember
-        {
-            get => dataMember;
-            set { dataMember = value; Rebind(); }
-        }
+        public string DataMember { get => dataMember; set { dataMember = value; Rebind(); } }
 
-        public string ValueMember
-        {
-            get => valueMember;
-            set { valueMember = value; Fill(); }
-        }
+        public string ValueMember { get => valueMember; set { valueMember = value; Fill(); } }
 
-        public string DisplayMember
-        {
-            get => displayMember;
-            set { displayMember = value; Fill(); }
-        }
+        public string DisplayMember { get => displayMember; set { displayMember = value; Fill(); } }
 
         /// <summary>Text shown when there is no value.</summary>
-        public string NullText
-        {
-            get => nullText;
-            set { nullText = value ?? ""; }
-        }
+        public string NullText { get => nullText; set { nullText = value ?? ""; } }
 
         /// <summary>Stops the user from picking a value.</summary>
-        public virtual bool ReadOnlyCombo
-        {
-            get => readOnlyCombo;
-            set { readOnlyCombo = value; box.Enabled = !value; }
-        }
+        public virtual bool ReadOnlyCombo { get => readOnlyCombo; set { readOnlyCombo = value; box.Enabled = !value; } }
 
         /// <summary>The ValueMember value of the selected row (null when none). Setting it selects the row with that value.</summary>
         public object Value
@@ -122,11 +98,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void BeginInit() => initializing = true;
 
-        public void EndInit()
-        {
-            initializing = false;
-            Rebind();
-        }
+        public void EndInit() { initializing = false; Rebind(); }
 
         /// <summary>The DisplayMember text of the row whose ValueMember equals <paramref name="value"/> (any row, filtered or not).</summary>
         public string GetDisplayText(object value)
@@ -136,11 +108,7 @@ namespace Infragistics.Win.UltraWinGrid
             return item != null ? item.Text : Convert.ToString(value);
         }
 
-        protected override void OnGotFocus(EventArgs e)
-        {
-            base.OnGotFocus(e);
-            box.Focus();
-        }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); box.Focus(); }
 
         protected override void Dispose(bool disposing)
         {

@@ -62,24 +62,12 @@ namespace Infragistics.Win.UltraWinGrid
         public RowsCollection Rows { get; }
         public UpdateMode UpdateMode { get; set; }
 
-        public object DataSource
-        {
-            get => dataSource;
-            set { dataSource = value; Rebind(); }
-        }
+        public object DataSource { get => dataSource; set { dataSource = value; Rebind(); } }
 
-        public string DataMember
-        {
-            get => dataMember;
-            set { dataMember = value; Rebind(); }
-        }
+        public string DataMember { get => dataMember; set { dataMember = value; Rebind(); } }
 
         /// <summary>Makes every cell read-only.</summary>
-        public virtual bool ReadOnlyGrid
-        {
-            get => readOnlyGrid;
-            set { readOnlyGrid = value; ApplySettings(); }
-        }
+        public virtual bool ReadOnlyGrid { get => readOnlyGrid; set { readOnlyGrid = value; ApplySettings(); } }
 
         /// <summary>The current row; setting it moves the DataGridView's current row.</summary>
         public UltraGridRow ActiveRow
@@ -113,11 +101,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void BeginInit() => initializing = true;
 
-        public void EndInit()
-        {
-            initializing = false;
-            Rebind();
-        }
+        public void EndInit() { initializing = false; Rebind(); }
 
         /// <summary>Re-reads the data source.</summary>
         public override void Refresh()
@@ -158,20 +142,12 @@ namespace Infragistics.Win.UltraWinGrid
             OnBeforeRowsDeleted(e);
             if (e.Cancel) return;
             if (grid.IsCurrentCellInEditMode) grid.CancelEdit();
-            foreach (UltraGridRow row in rows.Reverse())
-            {
-                int index = row.Index;
-                if (index >= 0) view[index].Delete();
-            }
+            foreach (int index in rows.Select(r => r.Index).Where(i => i >= 0).OrderByDescending(i => i).ToList()) view[index].Delete();
         }
 
         internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
 
-        protected override void OnGotFocus(EventArgs e)
-        {
-            base.OnGotFocus(e);
-            grid.Focus();
-        }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); grid.Focus(); }
 
         protected override void Dispose(bool disposing)
         {
@@ -431,11 +407,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (view == null || rowIndex < 0 || rowIndex >= grid.Rows.Count) return;
             if (!(grid.Rows[rowIndex].DataBoundItem is DataRowView rv) || !rv.IsEdit) return;
             try { rv.EndEdit(); }
-            catch (Exception ex)
-            {
-                rv.CancelEdit();
-                OnCellDataError(new CellDataErrorEventArgs(true, ex));
-            }
+            catch (Exception ex) { rv.CancelEdit(); OnCellDataError(new CellDataErrorEventArgs(true, ex)); }
         }
 
         void OnGridDirtyStateChanged(object sender, EventArgs e)
@@ -562,6 +534,12 @@ namespace Infragistics.Win.UltraWinGrid
                     return;
                 }
                 base.OnKeyDown(e);
+            }
+
+            protected override void OnVisibleChanged(EventArgs e)
+            {
+                base.OnVisibleChanged(e);
+                if (Visible) PerformLayout(); // Mono lays the scroll bars out wrongly for a grid sized while hidden
             }
 
             protected override void OnBindingContextChanged(EventArgs e)

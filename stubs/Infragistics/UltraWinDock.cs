@@ -1,6 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinDock (UltraDockManager and its panes): a small replacement built on Windows Forms panels and tab controls.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -94,21 +93,18 @@ namespace Infragistics.Win.UltraWinDock
         public Size UnfilledSize { get; set; }
     }
 
-    public class DockablePanesCollection : IEnumerable<DockablePaneBase>
+    public class DockablePanesCollection : ObjectsCollection<DockablePaneBase>
     {
         readonly DockableGroupPane owner;
-        readonly List<DockablePaneBase> panes = new List<DockablePaneBase>();
 
         internal DockablePanesCollection(DockableGroupPane owner) { this.owner = owner; }
 
-        public int Count => panes.Count;
-        public DockablePaneBase this[int index] => panes[index];
-        public DockablePaneBase this[string key] => panes.FirstOrDefault(p => p.Key == key);
+                public DockablePaneBase this[string key] => List.FirstOrDefault(p => p.Key == key);
 
         public void Add(DockablePaneBase pane)
         {
             pane.Attach(owner.Manager, owner);
-            panes.Add(pane);
+            List.Add(pane);
             owner.Manager?.PanesChanged();
         }
 
@@ -116,25 +112,19 @@ namespace Infragistics.Win.UltraWinDock
         {
             foreach (DockablePaneBase p in panes) Add(p);
         }
-
-        public IEnumerator<DockablePaneBase> GetEnumerator() => panes.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class DockAreasCollection : IEnumerable<DockAreaPane>
+    public class DockAreasCollection : ObjectsCollection<DockAreaPane>
     {
         readonly UltraDockManager manager;
-        readonly List<DockAreaPane> areas = new List<DockAreaPane>();
 
         internal DockAreasCollection(UltraDockManager manager) { this.manager = manager; }
 
-        public int Count => areas.Count;
-        public DockAreaPane this[int index] => areas[index];
-
+        
         public void Add(DockAreaPane area)
         {
             area.Attach(manager, null);
-            areas.Add(area);
+            List.Add(area);
             manager.PanesChanged();
         }
 
@@ -142,9 +132,6 @@ namespace Infragistics.Win.UltraWinDock
         {
             foreach (DockAreaPane a in areas) Add(a);
         }
-
-        public IEnumerator<DockAreaPane> GetEnumerator() => areas.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>The designer's docking containers: kept empty and hidden (the manager lays the panes out itself).</summary>
@@ -199,11 +186,7 @@ namespace Infragistics.Win.UltraWinDock
 
         public void BeginInit() => initializing = true;
 
-        public void EndInit()
-        {
-            initializing = false;
-            Build();
-        }
+        public void EndInit() { initializing = false; Build(); }
 
         public DockableControlPane PaneFromControl(Control control) =>
             DockAreas.SelectMany(a => a.ControlPanes()).FirstOrDefault(p => p.Control == control);

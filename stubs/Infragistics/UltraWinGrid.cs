@@ -63,7 +63,6 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance BandLabelAppearance { get; set; }
         public Appearance PromptAppearance { get; set; }
         public UIElementBorderStyle BorderStyle { get; set; }
-        public bool Hidden { get; set; } = true;
     }
 
     public class UltraGridOverride
@@ -87,48 +86,37 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean RowSelectors { get; set; }
     }
 
-    public class BandsCollection : IEnumerable<UltraGridBand>
+    public class BandsCollection : ObjectsCollection<UltraGridBand>
     {
         readonly UltraGridLayout layout;
-        readonly List<UltraGridBand> bands = new List<UltraGridBand>();
 
         internal BandsCollection(UltraGridLayout layout) { this.layout = layout; }
 
-        public int Count => bands.Count;
-
         /// <summary>Band by position; band 0 always answers (an empty band is created when none was added).</summary>
-        public UltraGridBand this[int index]
+        public override UltraGridBand this[int index]
         {
             get
             {
-                if (index == 0 && bands.Count == 0) Add(new UltraGridBand("", -1));
-                return bands[index];
+                if (index == 0 && List.Count == 0) Add(new UltraGridBand("", -1));
+                return List[index];
             }
         }
 
-        public UltraGridBand this[string key] => bands.FirstOrDefault(b => string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase));
+        public UltraGridBand this[string key] => List.FirstOrDefault(b => string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase));
 
         public void Add(UltraGridBand band)
         {
             band.Layout = layout;
-            bands.Add(band);
+            List.Add(band);
             layout.Changed(LayoutChange.Columns);
         }
-
-        public IEnumerator<UltraGridBand> GetEnumerator() => bands.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class UltraGridBand
     {
         internal UltraGridLayout Layout;
 
-        public UltraGridBand(string key, int parentIndex)
-        {
-            Key = key;
-            Columns = new ColumnsCollection(this);
-            ColumnFilters = new ColumnFiltersCollection(this);
-        }
+        public UltraGridBand(string key, int parentIndex) { Key = key; Columns = new ColumnsCollection(this); ColumnFilters = new ColumnFiltersCollection(this); }
 
         public string Key { get; }
         public ColumnsCollection Columns { get; }
@@ -136,24 +124,16 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridOverride Override { get; } = new UltraGridOverride();
 
         bool colHeadersVisible = true;
-        public bool ColHeadersVisible
-        {
-            get => colHeadersVisible;
-            set { colHeadersVisible = value; Changed(LayoutChange.Settings); }
-        }
+        public bool ColHeadersVisible { get => colHeadersVisible; set { colHeadersVisible = value; Changed(LayoutChange.Settings); } }
 
         internal void Changed(LayoutChange change) => Layout?.Changed(change);
     }
 
-    public class ColumnsCollection : IEnumerable<UltraGridColumn>
+    public class ColumnsCollection : ObjectsCollection<UltraGridColumn>
     {
         readonly UltraGridBand band;
-        readonly List<UltraGridColumn> columns = new List<UltraGridColumn>();
 
         internal ColumnsCollection(UltraGridBand band) { this.band = band; }
-
-        public int Count => columns.Count;
-        public UltraGridColumn this[int index] => columns[index];
 
         /// <summary>Column by key; an unknown key creates the column (so settings can be made before binding).</summary>
         public UltraGridColumn this[string key] => Find(key) ?? AddImplicit(key);
@@ -165,9 +145,9 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumn Add(UltraGridColumn column)
         {
             UltraGridColumn made = Find(column.Key);
-            if (made != null && made.Implicit) columns.Remove(made);
+            if (made != null && made.Implicit) List.Remove(made);
             column.Band = band;
-            columns.Add(column);
+            List.Add(column);
             band.Changed(LayoutChange.Columns);
             return column;
         }
@@ -180,21 +160,18 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>True when the designer (or code) listed columns, as opposed to columns made for a data column.</summary>
-        internal bool HasListedColumns => columns.Any(c => !c.Implicit);
+        internal bool HasListedColumns => List.Any(c => !c.Implicit);
 
         internal UltraGridColumn Find(string key) =>
-            columns.FirstOrDefault(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase));
+            List.FirstOrDefault(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase));
 
         internal UltraGridColumn AddImplicit(string key)
         {
             var c = new UltraGridColumn(key) { Implicit = true, Band = band };
-            c.Header.VisiblePositionValue = 10000 + columns.Count;
-            columns.Add(c);
+            c.Header.VisiblePositionValue = 10000 + List.Count;
+            List.Add(c);
             return c;
         }
-
-        public IEnumerator<UltraGridColumn> GetEnumerator() => columns.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class ColumnHeader
@@ -212,11 +189,7 @@ namespace Infragistics.Win.UltraWinGrid
             set { caption = value; column.Changed(LayoutChange.Settings); }
         }
 
-        public int VisiblePosition
-        {
-            get => VisiblePositionValue;
-            set { VisiblePositionValue = value; column.Changed(LayoutChange.Settings); }
-        }
+        public int VisiblePosition { get => VisiblePositionValue; set { VisiblePositionValue = value; column.Changed(LayoutChange.Settings); } }
     }
 
     public class UltraGridColumn
@@ -230,11 +203,7 @@ namespace Infragistics.Win.UltraWinGrid
         int width;
         string format;
 
-        public UltraGridColumn(string key)
-        {
-            Key = key;
-            Header = new ColumnHeader(this);
-        }
+        public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader(this); }
 
         public string Key { get; }
         public ColumnHeader Header { get; }
@@ -259,11 +228,7 @@ namespace Infragistics.Win.UltraWinGrid
         public ColumnStyle Style { get => style; set { style = value; Changed(LayoutChange.ColumnKinds); } }
 
         /// <summary>An UltraCombo: the grid shows its display text and edits by a drop-down of its rows.</summary>
-        public object ValueList
-        {
-            get => valueList;
-            set { if (valueList == value) return; valueList = value; Changed(LayoutChange.ColumnKinds); }
-        }
+        public object ValueList { get => valueList; set { if (valueList == value) return; valueList = value; Changed(LayoutChange.ColumnKinds); } }
 
         internal void Changed(LayoutChange change) => Band?.Changed(change);
     }
@@ -284,11 +249,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public void ClearAllFilters()
-        {
-            foreach (ColumnFilter f in filters.Values) f.FilterConditions.Clear();
-        }
-
         /// <summary>True when a row (a DataRowView or DataRow) passes every column filter.</summary>
         internal bool Accepts(Func<string, object> valueOf) => filters.Values.All(f => f.Accepts(valueOf(f.Key)));
 
@@ -297,55 +257,39 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class ColumnFilter
     {
-        internal ColumnFilter(string key, UltraGridBand band)
-        {
-            Key = key;
-            FilterConditions = new FilterConditionsCollection(band);
-        }
+        internal ColumnFilter(string key, UltraGridBand band) { Key = key; FilterConditions = new FilterConditionsCollection(band); }
 
         public string Key { get; }
         public FilterConditionsCollection FilterConditions { get; }
 
-        public void ClearFilterConditions() => FilterConditions.Clear();
-
         internal bool Accepts(object value) => FilterConditions.All(c => c.Accepts(value));
     }
 
-    public class FilterConditionsCollection : IEnumerable<FilterCondition>
+    public class FilterConditionsCollection : ObjectsCollection<FilterCondition>
     {
         readonly UltraGridBand band;
-        readonly List<FilterCondition> conditions = new List<FilterCondition>();
 
         internal FilterConditionsCollection(UltraGridBand band) { this.band = band; }
-
-        public int Count => conditions.Count;
 
         public FilterCondition Add(FilterComparisionOperator comparisionOperator, object compareValue)
         {
             var c = new FilterCondition(comparisionOperator, compareValue);
-            conditions.Add(c);
+            List.Add(c);
             band.Changed(LayoutChange.Settings);
             return c;
         }
 
         public void Clear()
         {
-            if (conditions.Count == 0) return;
-            conditions.Clear();
+            if (List.Count == 0) return;
+            List.Clear();
             band.Changed(LayoutChange.Settings);
         }
-
-        public IEnumerator<FilterCondition> GetEnumerator() => conditions.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class FilterCondition
     {
-        public FilterCondition(FilterComparisionOperator comparisionOperator, object compareValue)
-        {
-            ComparisionOperator = comparisionOperator;
-            CompareValue = compareValue;
-        }
+        public FilterCondition(FilterComparisionOperator comparisionOperator, object compareValue) { ComparisionOperator = comparisionOperator; CompareValue = compareValue; }
 
         public FilterComparisionOperator ComparisionOperator { get; }
         public object CompareValue { get; }
@@ -374,12 +318,7 @@ namespace Infragistics.Win.UltraWinGrid
         readonly UltraGrid grid;
         Activation activation;
 
-        internal UltraGridRow(UltraGrid grid, DataRowView rowView)
-        {
-            this.grid = grid;
-            ListObject = rowView;
-            Cells = new CellsCollection(this);
-        }
+        internal UltraGridRow(UltraGrid grid, DataRowView rowView) { this.grid = grid; ListObject = rowView; Cells = new CellsCollection(this); }
 
         /// <summary>The DataRowView of the row.</summary>
         public object ListObject { get; private set; }
@@ -401,11 +340,7 @@ namespace Infragistics.Win.UltraWinGrid
         public CellsCollection Cells { get; }
 
         /// <summary>AllowEdit lets the user edit the row's cells; anything else makes the row read-only.</summary>
-        public Activation Activation
-        {
-            get => activation;
-            set { activation = value; grid?.RowActivationChanged(this); }
-        }
+        public Activation Activation { get => activation; set { activation = value; grid?.RowActivationChanged(this); } }
     }
 
     public class CellsCollection
@@ -433,8 +368,6 @@ namespace Infragistics.Win.UltraWinGrid
                 if (rv.IsEdit) rv.EndEdit();
             }
         }
-
-        public string Text => Convert.ToString(Value);
     }
 
     public class RowsCollection : IEnumerable<UltraGridRow>
@@ -442,19 +375,12 @@ namespace Infragistics.Win.UltraWinGrid
         readonly Func<int> count;
         readonly Func<int, UltraGridRow> item;
 
-        internal RowsCollection(Func<int> count, Func<int, UltraGridRow> item)
-        {
-            this.count = count;
-            this.item = item;
-        }
+        internal RowsCollection(Func<int> count, Func<int, UltraGridRow> item) { this.count = count; this.item = item; }
 
         public int Count => count();
         public UltraGridRow this[int index] => item(index);
 
-        public IEnumerator<UltraGridRow> GetEnumerator()
-        {
-            for (int i = 0; i < Count; i++) yield return this[i];
-        }
+        public IEnumerator<UltraGridRow> GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
@@ -464,11 +390,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BeforeRowInsertEventArgs : CancelEventArgs
     {
-        public BeforeRowInsertEventArgs(UltraGridBand band, UltraGridRow parentRow)
-        {
-            Band = band;
-            ParentRow = parentRow;
-        }
+        public BeforeRowInsertEventArgs(UltraGridBand band, UltraGridRow parentRow) { Band = band; ParentRow = parentRow; }
 
         public UltraGridBand Band { get; }
         public UltraGridRow ParentRow { get; }
@@ -476,11 +398,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BeforeRowsDeletedEventArgs : CancelEventArgs
     {
-        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows, bool displayPromptMsg)
-        {
-            Rows = rows;
-            DisplayPromptMsg = displayPromptMsg;
-        }
+        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows, bool displayPromptMsg) { Rows = rows; DisplayPromptMsg = displayPromptMsg; }
 
         public UltraGridRow[] Rows { get; }
         /// <summary>Stored only: no prompt is ever shown.</summary>
@@ -489,11 +407,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class CellDataErrorEventArgs : EventArgs
     {
-        public CellDataErrorEventArgs(bool forceExit, Exception exception)
-        {
-            ForceExit = forceExit;
-            Exception = exception;
-        }
+        public CellDataErrorEventArgs(bool forceExit, Exception exception) { ForceExit = forceExit; Exception = exception; }
 
         public bool ForceExit { get; }
         /// <summary>The exception thrown while storing the value.</summary>

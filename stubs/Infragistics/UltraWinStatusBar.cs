@@ -1,6 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinStatusBar (UltraStatusBar and its panels): a small replacement built on a Windows Forms StatusStrip.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -24,23 +23,11 @@ namespace Infragistics.Win.UltraWinStatusBar
         public string ToolTipText { get => Label.ToolTipText; set => Label.ToolTipText = value; }
         public bool Visible { get => Label.Available; set => Label.Available = value; }
 
-        public PanelSizingMode SizingMode
-        {
-            get => sizingMode;
-            set { sizingMode = value; Apply(); }
-        }
+        public PanelSizingMode SizingMode { get => sizingMode; set { sizingMode = value; Apply(); } }
 
-        public PanelStyle Style
-        {
-            get => style;
-            set { style = value; Tick(); }
-        }
+        public PanelStyle Style { get => style; set { style = value; Tick(); } }
 
-        public int Width
-        {
-            get => Label.Width;
-            set { width = value; Apply(); }
-        }
+        public int Width { get => Label.Width; set { width = value; Apply(); } }
 
         void Apply()
         {
@@ -57,21 +44,18 @@ namespace Infragistics.Win.UltraWinStatusBar
         }
     }
 
-    public class PanelsCollection : IEnumerable<UltraStatusPanel>
+    public class PanelsCollection : ObjectsCollection<UltraStatusPanel>
     {
         readonly StatusStrip strip;
-        readonly List<UltraStatusPanel> panels = new List<UltraStatusPanel>();
 
         internal PanelsCollection(StatusStrip strip) { this.strip = strip; }
 
-        public int Count => panels.Count;
-        public UltraStatusPanel this[int index] => panels[index];
-        public UltraStatusPanel this[string key] => panels.FirstOrDefault(p => p.Key == key) ?? throw new KeyNotFoundException("No panel with key '" + key + "'.");
-        public bool Exists(string key) => panels.Any(p => p.Key == key);
+                public UltraStatusPanel this[string key] => List.FirstOrDefault(p => p.Key == key) ?? throw new KeyNotFoundException("No panel with key '" + key + "'.");
+        public bool Exists(string key) => List.Any(p => p.Key == key);
 
         public UltraStatusPanel Add(UltraStatusPanel panel)
         {
-            panels.Add(panel);
+            List.Add(panel);
             strip.Items.Add(panel.Label);
             return panel;
         }
@@ -82,9 +66,6 @@ namespace Infragistics.Win.UltraWinStatusBar
         {
             foreach (UltraStatusPanel p in panels) Add(p);
         }
-
-        public IEnumerator<UltraStatusPanel> GetEnumerator() => panels.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>A status bar docked at the bottom, showing its panels in a StatusStrip.</summary>

@@ -1,6 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinToolbars (UltraToolbarsManager and its tools): a small replacement built on Windows Forms MenuStrip / ToolStrip.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -137,9 +136,8 @@ namespace Infragistics.Win.UltraWinToolbars
         internal override ToolBase NewInstance() => new ControlContainerTool(Key) { ControlName = ControlName, Control = Control };
     }
 
-    public class ToolsCollection : IEnumerable<ToolBase>
+    public class ToolsCollection : ObjectsCollection<ToolBase>
     {
-        readonly List<ToolBase> tools = new List<ToolBase>();
         readonly Func<UltraToolbarsManager> manager;
         readonly Action<ToolBase> added;
 
@@ -149,15 +147,13 @@ namespace Infragistics.Win.UltraWinToolbars
             this.added = added;
         }
 
-        public int Count => tools.Count;
-        public ToolBase this[int index] => tools[index];
-        public ToolBase this[string key] => Find(key) ?? throw new KeyNotFoundException("No tool with key '" + key + "'.");
+                public ToolBase this[string key] => Find(key) ?? throw new KeyNotFoundException("No tool with key '" + key + "'.");
 
         public bool Exists(string key) => Find(key) != null;
 
         public ToolBase Add(ToolBase tool)
         {
-            tools.Add(tool);
+            List.Add(tool);
             UltraToolbarsManager m = manager();
             if (m != null) tool.Attach(m);
             added?.Invoke(tool);
@@ -178,12 +174,9 @@ namespace Infragistics.Win.UltraWinToolbars
             return Add(root?.NewInstance() ?? new ButtonTool(key));
         }
 
-        public void Remove(ToolBase tool) => tools.Remove(tool);
+        public void Remove(ToolBase tool) => List.Remove(tool);
 
-        internal ToolBase Find(string key) => tools.FirstOrDefault(t => t.Key == key);
-
-        public IEnumerator<ToolBase> GetEnumerator() => tools.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+        internal ToolBase Find(string key) => List.FirstOrDefault(t => t.Key == key);
     }
 
     public class UltraToolbar
@@ -201,11 +194,7 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>Shown as a MenuStrip. When no toolbar is flagged, the first toolbar holding only popup menus is the menu bar.</summary>
         public bool IsMainMenuBar { get; set; }
         bool visible = true;
-        public bool Visible
-        {
-            get => visible;
-            set { visible = value; Manager?.ToolbarChanged(this); }
-        }
+        public bool Visible { get => visible; set { visible = value; Manager?.ToolbarChanged(this); } }
 
         public int DockedColumn { get; set; }
         public int DockedRow { get; set; }
@@ -215,23 +204,20 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolsCollection NonInheritedTools => Tools;
     }
 
-    public class ToolbarsCollection : IEnumerable<UltraToolbar>
+    public class ToolbarsCollection : ObjectsCollection<UltraToolbar>
     {
         readonly UltraToolbarsManager manager;
-        readonly List<UltraToolbar> toolbars = new List<UltraToolbar>();
 
         internal ToolbarsCollection(UltraToolbarsManager manager) { this.manager = manager; }
 
-        public int Count => toolbars.Count;
-        public UltraToolbar this[int index] => toolbars[index];
-        public UltraToolbar this[string key] => toolbars.FirstOrDefault(t => t.Key == key) ?? throw new KeyNotFoundException("No toolbar with key '" + key + "'.");
-        public bool Exists(string key) => toolbars.Any(t => t.Key == key);
+                public UltraToolbar this[string key] => List.FirstOrDefault(t => t.Key == key) ?? throw new KeyNotFoundException("No toolbar with key '" + key + "'.");
+        public bool Exists(string key) => List.Any(t => t.Key == key);
 
         public void Add(UltraToolbar toolbar)
         {
             toolbar.Manager = manager;
             foreach (ToolBase t in toolbar.Tools) t.Attach(manager);
-            toolbars.Add(toolbar);
+            List.Add(toolbar);
             manager.ToolbarChanged(toolbar);
         }
 
@@ -239,9 +225,6 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             foreach (UltraToolbar t in toolbars) Add(t);
         }
-
-        public IEnumerator<UltraToolbar> GetEnumerator() => toolbars.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>The designer's dock areas: the top one hosts the toolbars; the others stay empty and hidden.</summary>
@@ -280,11 +263,7 @@ namespace Infragistics.Win.UltraWinToolbars
         UltraToolbar mainMenuBar;
         bool initializing, built;
 
-        public UltraToolbarsManager()
-        {
-            Tools = new ToolsCollection(() => this, null);
-            Toolbars = new ToolbarsCollection(this);
-        }
+        public UltraToolbarsManager() { Tools = new ToolsCollection(() => this, null); Toolbars = new ToolbarsCollection(this); }
 
         public UltraToolbarsManager(IContainer container) : this() { container?.Add(this); }
 
@@ -320,11 +299,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public void BeginInit() => initializing = true;
 
-        public void EndInit()
-        {
-            initializing = false;
-            Build();
-        }
+        public void EndInit() { initializing = false; Build(); }
 
         void OnContainerHandleCreated(object sender, EventArgs e) => Build();
 

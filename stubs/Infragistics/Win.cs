@@ -1,5 +1,7 @@
 // Stand-in for Infragistics.Win (Appearance, FontData and the shared enums): a small replacement built on Windows Forms.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -45,6 +47,17 @@ namespace Infragistics.Win
         public object Image { get; set; }
         public FontData FontData { get; } = new FontData();
         public string ForceApplyResources { get; set; }
+    }
+
+    /// <summary>Base of the collections: a list with Count, a position indexer and enumeration.</summary>
+    public abstract class ObjectsCollection<T> : IEnumerable<T>
+    {
+        internal readonly List<T> List = new List<T>();
+
+        public int Count => List.Count;
+        public virtual T this[int index] => List[index];
+        public IEnumerator<T> GetEnumerator() => List.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>Helpers shared by the grid, the combo and the filters.</summary>

@@ -1,0 +1,145 @@
+// The rules, branches and error paths that the jobs rest on, related cases grouped.
+namespace GLBookEntry.Tests
+{
+    using System.Data;
+    using System.Linq;
+    using System.Windows.Forms;
+    using Ice.Lib.Framework;
+    using Xunit;
+
+    public class RuleTests
+    {
+        private static EpiUltraCombo Combo(object panel, string field)
+        {
+            return Screen.Get<EpiUltraCombo>(panel, field);
+        }
+
+        private static void NewBook(Screen screen, string bookID)
+        {
+            Erp.UI.App.GLBookEntry.DetailPanel detail = screen.Main.detailPanel1;
+            screen.Click("NewTool");
+            screen.Type(detail.txtKeyField, bookID);
+            screen.Type(detail.txtDescription, "Book " + bookID);
+            Combo(detail, "cmbCOA").Value = "MAIN";
+            Combo(detail, "cmbFiscalCal").Value = "CAL";
+        }
+
+        [Fact]
+        public void AnEmptyOrDuplicateBookIDIsRefusedAndNothingIsSaved()
+        {
+            using (Screen screen = new Screen())
+            {
+                int books = Erp.BO.GLBookServer.Current.Db.Tables["GLBook"].Rows.Count;
+                NewBook(screen, "");
+                screen.Click("SaveTool");
+                Assert.NotEmpty(screen.Shown);
+                screen.Click("UndoTool");
+                screen.Shown.Clear();
+                NewBook(screen, "GROUP");
+                screen.Click("SaveTool");
+                Assert.Contains(screen.Shown, t => t.Contains("GROUP"));
+                Assert.Equal(books, Erp.BO.GLBookServer.Current.Db.Tables["GLBook"].Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void AnInvalidAccountIsRefused()
+        {
+            using (Screen screen = new Screen("MAIN"))
+            {
+                Erp.UI.App.GLBookEntry.RetainedEarnPanel re = screen.Main.retainedEarnPanel1;
+                screen.Type(re.glaeStandardAccount, "9999|00|00");
+                screen.Click("SaveTool");
+                Assert.Equal("3000|00|00", screen.Stored("GLBook", "BookID = 'MAIN'")["REAccount"]);
+                screen.Click("UndoTool");
+                Ice.Lib.Searches.SearchPicker.TestPick = rows => Enumerable.Range(0, rows.Count).First(i => rows[i]["GLAccount"].ToString() == "3100|00|00");
+                screen.Press(screen.Main.revaluationPanel1, "btnAcctGain");
+                Assert.Contains(screen.Shown, t => t.Contains("3100"));
+                Assert.Equal("7100|00|20", screen.Trans.view.dataView[screen.Trans.view.Row]["GainAccount"]);
+                Assert.True(screen.Tool("EpiAddNewNEWGLACCOUNTMASKS").Enabled);
+                screen.Click("EpiAddNewNEWGLACCOUNTMASKS");
+                screen.Edit(re.grdAltList, screen.Trans.glAccountMasksView.Row, "TgtAccount", "9999|00|00");
+                Assert.Equal("", screen.Trans.TgtAccount);
+            }
+        }
+
+        [Fact]
+        public void ASecondMainBookTakesOverOnlyWhenTheUserAgrees()
+        {
+            using (Screen screen = new Screen())
+            {
+                NewBook(screen, "NEWMAIN");
+                CheckBox main = Screen.Get<CheckBox>(screen.Main.detailPanel1, "chkMain");
+                screen.Answer = DialogResult.No;
+                main.Checked = true;
+                Assert.False((bool)screen.Trans.view.dataView[screen.Trans.view.Row]["MainBook"]);
+                screen.Answer = DialogResult.Yes;
+                main.Checked = false;
+                main.Checked = true;
+                Assert.True((bool)screen.Trans.view.dataView[screen.Trans.view.Row]["MainBook"]);
+                Combo(screen.Main.detailPanel1, "cmbType").Value = 2;
+                Assert.Equal(1, screen.Trans.view.dataView[screen.Trans.view.Row]["BookType"]);
+                screen.Click("SaveTool");
+                Assert.True((bool)screen.Stored("GLBook", "BookID = 'NEWMAIN'")["MainBook"]);
+                Assert.False((bool)screen.Stored("GLBook", "BookID = 'MAIN'")["MainBook"]);
+            }
+        }
+
+        [Fact]
+        public void DeletingRulesTypesAndBooksInAnActiveRevisionIsRefused()
+        {
+            using (Screen screen = new Screen("GROUP"))
+            {
+                screen.Click("DeleteTool");
+                Assert.Contains(screen.Shown, t => t.Contains("Group Reporting Book"));
+                Assert.NotNull(screen.Stored("GLBook", "BookID = 'GROUP'"));
+                Erp.UI.App.GLBookEntry.ValidationPanel validation = screen.Main.postingDockPanel1.validationPanel1;
+                int rules = screen.Trans.validationView.dataView.Count;
+                screen.Select(validation.grdValidation, 0);
+                Assert.False(screen.Tool("DeleteTool").Enabled);
+                screen.Trans.Delete();
+                Assert.Contains(Ice.Lib.Framework.EpiString.GetString("BRValidationDelete"), screen.Shown);
+                Assert.Equal(rules, screen.Trans.validationView.dataView.Count);
+            }
+        }
+
+        [Fact]
+        public void DeletingGridRowsRemovesAMaskAndALink()
+        {
+            using (Screen screen = new Screen("MAIN"))
+            {
+                Erp.UI.App.GLBookEntry.RetainedEarnPanel re = screen.Main.retainedEarnPanel1;
+                screen.Select(re.grdAltList, 0);
+                screen.Answer = DialogResult.Yes;
+                re.grdAltList.PerformDeleteRows();
+                Assert.Single(Erp.BO.GLBookServer.Current.Db.Tables["GLAccountMasks"].Select("BookID = 'MAIN'"));
+                screen.Type(screen.Main.detailPanel1.txtKeyField, "GROUP");
+                screen.Select(screen.Main.postingDockPanel1.bookDockPanel1.booklistPanel1.grdList, 0);
+                screen.Main.postingDockPanel1.bookDockPanel1.booklistPanel1.grdList.PerformDeleteRows();
+                Assert.Equal(0, screen.Trans.mapBookView.dataView.Count);
+            }
+        }
+
+        [Fact]
+        public void TheLicenceCheckKeepsTheCurrencyReadOnly()
+        {
+            using (Screen screen = new Screen())
+            {
+                NewBook(screen, "NEWCUR");
+                Assert.False(Combo(screen.Main.detailPanel1, "cmbCurrencyCode").Enabled);
+                Assert.True(Combo(screen.Main.detailPanel1, "cmbCOA").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheWindowSavesPendingChanges()
+        {
+            using (Screen screen = new Screen("GROUP"))
+            {
+                screen.Type(screen.Main.detailPanel1.txtDescription, "Closed with changes");
+                screen.Form.Close();
+                Assert.Equal("Closed with changes", screen.Stored("GLBook", "BookID = 'GROUP'")["Description"]);
+            }
+        }
+    }
+}
