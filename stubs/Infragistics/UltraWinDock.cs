@@ -99,7 +99,7 @@ namespace Infragistics.Win.UltraWinDock
 
         internal DockablePanesCollection(DockableGroupPane owner) { this.owner = owner; }
 
-                public DockablePaneBase this[string key] => List.FirstOrDefault(p => p.Key == key);
+        public DockablePaneBase this[string key] => List.FirstOrDefault(p => p.Key == key);
 
         public void Add(DockablePaneBase pane)
         {
@@ -120,7 +120,6 @@ namespace Infragistics.Win.UltraWinDock
 
         internal DockAreasCollection(UltraDockManager manager) { this.manager = manager; }
 
-        
         public void Add(DockAreaPane area)
         {
             area.Attach(manager, null);
@@ -201,6 +200,8 @@ namespace Infragistics.Win.UltraWinDock
 
         internal void Activate(DockableControlPane pane)
         {
+            for (Control c = hostControl; c != null; c = c.Parent)
+                if (c is TabPage outer && outer.Parent is TabControl outerTabs) outerTabs.SelectedTab = outer;
             for (DockablePaneBase p = pane; p != null; p = p.Parent)
                 if (tabs.TryGetValue(p, out TabPage page) && page.Parent is TabControl tabControl) tabControl.SelectedTab = page;
             SetActive(pane);

@@ -97,7 +97,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                if (index == 0 && List.Count == 0) Add(new UltraGridBand("", -1));
+                if (index == 0 && List.Count == 0) List.Add(new UltraGridBand("", -1) { Layout = layout });
                 return List[index];
             }
         }

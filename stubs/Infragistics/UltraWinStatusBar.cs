@@ -50,7 +50,7 @@ namespace Infragistics.Win.UltraWinStatusBar
 
         internal PanelsCollection(StatusStrip strip) { this.strip = strip; }
 
-                public UltraStatusPanel this[string key] => List.FirstOrDefault(p => p.Key == key) ?? throw new KeyNotFoundException("No panel with key '" + key + "'.");
+        public UltraStatusPanel this[string key] => List.FirstOrDefault(p => p.Key == key) ?? throw new KeyNotFoundException("No panel with key '" + key + "'.");
         public bool Exists(string key) => List.Any(p => p.Key == key);
 
         public UltraStatusPanel Add(UltraStatusPanel panel)

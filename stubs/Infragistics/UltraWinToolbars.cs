@@ -147,7 +147,7 @@ namespace Infragistics.Win.UltraWinToolbars
             this.added = added;
         }
 
-                public ToolBase this[string key] => Find(key) ?? throw new KeyNotFoundException("No tool with key '" + key + "'.");
+        public ToolBase this[string key] => Find(key) ?? throw new KeyNotFoundException("No tool with key '" + key + "'.");
 
         public bool Exists(string key) => Find(key) != null;
 
@@ -210,7 +210,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal ToolbarsCollection(UltraToolbarsManager manager) { this.manager = manager; }
 
-                public UltraToolbar this[string key] => List.FirstOrDefault(t => t.Key == key) ?? throw new KeyNotFoundException("No toolbar with key '" + key + "'.");
+        public UltraToolbar this[string key] => List.FirstOrDefault(t => t.Key == key) ?? throw new KeyNotFoundException("No toolbar with key '" + key + "'.");
         public bool Exists(string key) => List.Any(t => t.Key == key);
 
         public void Add(UltraToolbar toolbar)
