@@ -15,7 +15,8 @@ namespace GLBookEntry.Tests
             {
                 Assert.True(screen.Form.Visible);
                 Assert.Equal("GL Book Entry", screen.Form.Text);
-                Assert.True(screen.Tool("SaveTool").Visible || screen.Tool("SaveTool").Available || true);
+                Assert.True(screen.Tool("SaveTool").Enabled);
+                Assert.Contains(Screen.Flatten(screen.Form), c => c is Ice.Lib.Framework.JobLib.MethodTree && c.Visible);
                 Assert.False(screen.Tool("EpiAddNewNEWGLACCOUNTMASKS").Enabled);
                 Assert.False(screen.Tool("EpiAddNewNEWLINK").Enabled);
                 Assert.True(screen.Tool("EpiAddNewNEWGLBOOK").Enabled);
@@ -83,12 +84,12 @@ namespace GLBookEntry.Tests
             {
                 screen.Click("DeleteTool");
                 Assert.Null(screen.Stored("GLBook", "BookID = 'CONSOL'"));
-                Assert.Equal(0, screen.Trans.view.dataView.Count);
+                Assert.Empty(screen.Trans.view.dataView);
             }
         }
 
         [Fact]
-        public void Job06_UndoAnEditThenClear()
+        public void Job06_UndoRefreshAndClear()
         {
             using (Screen screen = new Screen("GROUP"))
             {
@@ -96,8 +97,15 @@ namespace GLBookEntry.Tests
                 screen.Type(detail.txtDescription, "Changed");
                 screen.Click("UndoTool");
                 Assert.Equal("Group Reporting Book", detail.txtDescription.Text);
+                screen.Type(detail.txtDescription, "Changed");
+                screen.Select(screen.Main.listPanel1.GrdList, 0);
+                screen.Key(screen.Main.listPanel1.GrdList, Keys.Escape);
+                Assert.Equal("Group Reporting Book", detail.txtDescription.Text);
+                screen.Stored("GLBook", "BookID = 'GROUP'")["Description"] = "Changed elsewhere";
+                screen.Click("RefreshTool");
+                Assert.Equal("Changed elsewhere", detail.txtDescription.Text);
                 screen.Click("ClearTool");
-                Assert.Equal(0, screen.Trans.view.dataView.Count);
+                Assert.Empty(screen.Trans.view.dataView);
                 Assert.Equal("", detail.txtKeyField.Text);
             }
         }

@@ -100,6 +100,12 @@ namespace GLBookEntry.Tests
                 screen.Trans.Delete();
                 Assert.Contains(Ice.Lib.Framework.EpiString.GetString("BRValidationDelete"), screen.Shown);
                 Assert.Equal(rules, screen.Trans.validationView.dataView.Count);
+                EpiUltraCombo package = Combo(screen.Main.postingDockPanel1.conversionPanel1, "cmbPackage");
+                screen.Sheet(package);
+                package.Focus();
+                screen.Shown.Clear();
+                screen.Click("DeleteTool");
+                Assert.Empty(screen.Shown);
             }
         }
 
@@ -116,7 +122,7 @@ namespace GLBookEntry.Tests
                 screen.Type(screen.Main.detailPanel1.txtKeyField, "GROUP");
                 screen.Select(screen.Main.postingDockPanel1.bookDockPanel1.booklistPanel1.grdList, 0);
                 screen.Main.postingDockPanel1.bookDockPanel1.booklistPanel1.grdList.PerformDeleteRows();
-                Assert.Equal(0, screen.Trans.mapBookView.dataView.Count);
+                Assert.Empty(screen.Trans.mapBookView.dataView);
             }
         }
 
@@ -139,6 +145,25 @@ namespace GLBookEntry.Tests
                 screen.Type(screen.Main.detailPanel1.txtDescription, "Closed with changes");
                 screen.Form.Close();
                 Assert.Equal("Closed with changes", screen.Stored("GLBook", "BookID = 'GROUP'")["Description"]);
+            }
+        }
+
+        [Fact]
+        public void InsertingGridRowsMakesNewRecords()
+        {
+            using (Screen screen = new Screen("MAIN"))
+            {
+                Ice.Lib.Framework.EpiUltraGrid list = screen.Main.listPanel1.GrdList;
+                screen.Select(list, 0);
+                list.PerformAddRow();
+                Assert.Equal(2, screen.Trans.view.dataView.Count);
+                Assert.Equal("A", screen.Trans.view.dataView[screen.Trans.view.Row]["RowMod"]);
+                screen.Click("UndoTool");
+                Ice.Lib.Framework.EpiUltraGrid masks = screen.Main.retainedEarnPanel1.grdAltList;
+                screen.Select(masks, 0);
+                masks.PerformAddRow();
+                Assert.Equal(3, screen.Trans.glAccountMasksView.dataView.Count);
+                Assert.Equal("A", screen.Trans.glAccountMasksView.dataView[screen.Trans.glAccountMasksView.Row]["RowMod"]);
             }
         }
     }

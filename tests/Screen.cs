@@ -125,6 +125,13 @@ namespace GLBookEntry.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Presses a key in a grid.</summary>
+        public void Key(Infragistics.Win.UltraWinGrid.UltraGrid grid, Keys key)
+        {
+            typeof(Infragistics.Win.UltraWinGrid.UltraGrid).GetMethod("RaiseKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
+
         /// <summary>Types a text into a grid cell, or picks it in the cell's drop-down, and leaves the cell.</summary>
         public void Edit(Infragistics.Win.UltraWinGrid.UltraGrid grid, int row, string column, string text)
         {

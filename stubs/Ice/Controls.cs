@@ -120,7 +120,6 @@ namespace Ice.Lib.Framework
         public AutoWidthOptions AutoWidthOption { get; set; }
         public Infragistics.Win.Appearance Appearance { get; set; }
         public EpiTransaction EpiTransaction { get; set; }
-        public string[] FilterColumnNames { get; private set; }
 
         public bool IsEpiReadOnly
         {
@@ -177,15 +176,9 @@ namespace Ice.Lib.Framework
             }
         }
 
-        public void SetColumnFilter(string[] columns)
-        {
-            this.FilterColumnNames = columns;
-        }
+        public void SetColumnFilter(string[] columns) { }
 
-        public void FilterColumns(string[] columns)
-        {
-            this.FilterColumnNames = columns;
-        }
+        public void FilterColumns(string[] columns) { }
     }
 
     public class EpiUltraComboPlus : UserControl, IEpiControl

@@ -121,14 +121,13 @@ namespace Ice.Lib.Framework
 
         public EpiDataView() { }
 
+        /// <summary>A view whose rows the user adds: the New menu gets a tool for addNewKey.</summary>
         public EpiDataView(bool addNew, string addNewKey, string addNewText)
         {
             this.AddNewKey = addNew ? addNewKey : null;
-            this.AddNewText = addNewText;
         }
 
         public string AddNewKey { get; private set; }
-        public string AddNewText { get; private set; }
         public string ViewName { get; internal set; }
         public EpiTransaction Transaction { get; internal set; }
         public int Column { get; set; }
@@ -168,11 +167,6 @@ namespace Ice.Lib.Framework
         public bool HasRow
         {
             get { return this.data != null && this.row >= 0 && this.row < this.data.Count; }
-        }
-
-        public DataRowView CurrentDataRow
-        {
-            get { return this.HasRow ? this.data[this.row] : null; }
         }
 
         public void Notify(EpiNotifyArgs args)
@@ -260,12 +254,8 @@ namespace Ice.Lib.Framework
             }
         }
 
-        internal event EventHandler ViewChanged;
-
         private void Changed()
         {
-            if (this.ViewChanged != null)
-                this.ViewChanged(this, EventArgs.Empty);
             if (this.Transaction != null)
                 this.Transaction.RefreshControls();
         }
@@ -280,7 +270,6 @@ namespace Ice.Lib.Framework
     {
         public enum NotifyType { Initialize = 0, New = 1, ColumnChange = 2 }
 
-        private readonly Dictionary<string, EpiDataView> views = new Dictionary<string, EpiDataView>();
         private readonly List<EpiDataView> viewList = new List<EpiDataView>();
         private readonly Stack<string> statusTexts = new Stack<string>();
         private EpiDataView lastView;
@@ -308,11 +297,6 @@ namespace Ice.Lib.Framework
 
         public IEnumerable<EpiDataView> EpiDataViews { get { return this.viewList; } }
 
-        public EpiDataView this[string viewName]
-        {
-            get { return this.views[viewName]; }
-        }
-
         public EpiDataView LastView
         {
             get { return this.lastView ?? (this.viewList.Count > 0 ? this.viewList[0] : null); }
@@ -329,7 +313,6 @@ namespace Ice.Lib.Framework
         {
             view.ViewName = viewName;
             view.Transaction = this;
-            this.views[viewName] = view;
             this.viewList.Add(view);
         }
 
