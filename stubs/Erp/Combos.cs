@@ -12,13 +12,17 @@ namespace Erp.UI.Controls.Combos
     /// ("NameColumn = value"); filters on values of other views ("?[...]") are not applied.</summary>
     public abstract class ErpListCombo : Ice.Lib.Framework.EpiUltraCombo
     {
-        protected ErpListCombo(string valueMember, string displayMember)
+        private readonly string tableName;
+
+        protected ErpListCombo(string valueMember, string displayMember, string tableName)
         {
             ValueMember = valueMember;
             DisplayMember = displayMember;
+            this.tableName = tableName;
         }
 
-        protected abstract DataTable ListTable(GLBookServer server);
+        /// <summary>A copy of the server table this combo lists.</summary>
+        protected virtual DataTable ListTable(GLBookServer server) { return server.T(tableName).Copy(); }
 
         protected override object GetListData()
         {
@@ -37,61 +41,51 @@ namespace Erp.UI.Controls.Combos
             try { return new DataView(table) { RowFilter = string.Join(" AND ", filters) }.ToTable(table.TableName); }
             catch (Exception) { return table; }
         }
-
-        protected static DataTable Copy(GLBookServer server, string table) { return server.T(table).Copy(); }
     }
 
     public class COACombo : ErpListCombo
     {
-        public COACombo() : base("COACode", "Description") { }
-        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "COA"); }
+        public COACombo() : base("COACode", "Description", "COA") { }
     }
 
     public class CurrencyCombo : ErpListCombo
     {
-        public CurrencyCombo() : base("CurrencyCode", "CurrDesc") { }
-        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "Currency"); }
+        public CurrencyCombo() : base("CurrencyCode", "CurrDesc", "Currency") { }
     }
 
     public class FiscalCalCombo : ErpListCombo
     {
-        public FiscalCalCombo() : base("FiscalCalendarID", "Description") { }
-        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "FiscalCal"); }
+        public FiscalCalCombo() : base("FiscalCalendarID", "Description", "FiscalCal") { }
     }
 
     public class PostingRulesPackageCombo : ErpListCombo
     {
-        public PostingRulesPackageCombo() : base("Package", "PackageName") { }
-        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "PostingRulesPackage"); }
+        public PostingRulesPackageCombo() : base("Package", "PackageName", "PostingRulesPackage") { }
     }
 
     public class GLCTAcctContextCombo : ErpListCombo
     {
-        public GLCTAcctContextCombo() : base("GLAcctContext", "GLAcctContext") { }
-        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "GLCTAcctCntxt"); }
+        public GLCTAcctContextCombo() : base("GLAcctContext", "GLAcctContext", "GLCTAcctCntxt") { }
     }
 
     public class RateTypeGrpCombo : ErpListCombo
     {
-        public RateTypeGrpCombo() : base("RateGrpCode", "Description") { }
-        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "CurrRateGrp"); }
+        public RateTypeGrpCombo() : base("RateGrpCode", "Description", "CurrRateGrp") { }
     }
 
     public class GLBookRevalueOptCombo : ErpListCombo
     {
-        public GLBookRevalueOptCombo() : base("RevalueOpt", "RevalueOptDesc") { }
-        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "RevalueOpt"); }
+        public GLBookRevalueOptCombo() : base("RevalueOpt", "RevalueOptDesc", "RevalueOpt") { }
     }
 
     public class GLBookCombo : ErpListCombo
     {
-        public GLBookCombo() : base("BookID", "Description") { }
+        public GLBookCombo() : base("BookID", "Description", null) { }
         protected override DataTable ListTable(GLBookServer server) { return server.BookList(); }
     }
 
     public class COAMapListCombo : ErpListCombo
     {
-        public COAMapListCombo() : base("COAMapUID", "Description") { }
-        protected override DataTable ListTable(GLBookServer server) { return Copy(server, "COAMap"); }
+        public COAMapListCombo() : base("COAMapUID", "Description", "COAMap") { }
     }
 }

@@ -143,10 +143,10 @@ namespace Ice.Lib.Framework
             this.RefreshDeleteTool();
         }
 
-        protected override void OnFormClosed(FormClosedEventArgs e)
+        protected override void Dispose(bool disposing)
         {
             Application.Idle -= this.ApplicationIdle;
-            base.OnFormClosed(e);
+            base.Dispose(disposing);
         }
 
         protected virtual void SetDisplay() { }
