@@ -178,8 +178,10 @@ namespace Ice.Lib.Framework
                     target = this.data.Count - 1;
                 if (target < 0 && this.data != null && this.data.Count > 0)
                     target = 0;
-                this.Row = target;
-                this.Refilter();
+                if (this.row != target)
+                    this.Row = target;
+                else
+                    this.Refilter();
             }
             if (this.EpiViewNotification != null)
                 this.EpiViewNotification(this, args);
@@ -246,7 +248,8 @@ namespace Ice.Lib.Framework
             {
                 if (this.row >= this.data.Count)
                     this.Row = this.data.Count - 1;
-                this.Changed();
+                else
+                    this.Changed();
             }
             finally
             {
