@@ -143,8 +143,53 @@ namespace GLBookEntry.Tests
             using (Screen screen = new Screen("GROUP"))
             {
                 screen.Type(screen.Main.detailPanel1.txtDescription, "Closed with changes");
+                screen.Answer = DialogResult.Yes;
                 screen.Form.Close();
+                Assert.Contains("Save the pending changes?", screen.Shown);
                 Assert.Equal("Closed with changes", screen.Stored("GLBook", "BookID = 'GROUP'")["Description"]);
+            }
+        }
+
+        [Fact]
+        public void LeavingPendingChangesAsksNoDropsThemCancelStaysAndSaveDoesNotAsk()
+        {
+            using (Screen screen = new Screen("MAIN"))
+            {
+                Erp.UI.App.GLBookEntry.DetailPanel detail = screen.Main.detailPanel1;
+                Ice.Lib.Searches.SearchPicker.TestPick = rows => Enumerable.Range(0, rows.Count).First(i => rows[i]["BookID"].ToString() == "GROUP");
+                screen.Type(detail.txtDescription, "Changed");
+                screen.Answer = DialogResult.Cancel;
+                screen.Click("PrimarySearchTool");
+                Assert.Equal("MAIN", screen.Trans.KeyField);
+                screen.Answer = DialogResult.No;
+                screen.Click("ClearTool");
+                Assert.Equal("Changed", detail.txtDescription.Text);
+                screen.Click("PrimarySearchTool");
+                Assert.Equal("GROUP", screen.Trans.KeyField);
+                Assert.False(screen.Adapter.GLBookData.HasChanges());
+                Assert.Equal("Main Book", screen.Stored("GLBook", "BookID = 'MAIN'")["Description"]);
+                screen.Shown.Clear();
+                screen.Type(detail.txtDescription, "Saved");
+                screen.Click("SaveTool");
+                Assert.Empty(screen.Shown);
+                Assert.Equal("Saved", screen.Stored("GLBook", "BookID = 'GROUP'")["Description"]);
+            }
+        }
+
+        [Fact]
+        public void AnErrorThatEscapesAButtonOrAToolIsShown()
+        {
+            using (Screen screen = new Screen("GROUP"))
+            {
+                Erp.UI.App.GLBookEntry.BookDetailPanel link = screen.Main.postingDockPanel1.bookDockPanel1.bookdetailPanel1;
+                screen.Type(screen.Main.retainedEarnPanel1.glaeStandardAccount, "9999|00|00");
+                screen.Press(link, "btnEnable");
+                screen.Press(link, "btnUpdate");
+                Assert.Contains(screen.Shown, t => t.Contains("9999"));
+                screen.Click("UndoTool");
+                screen.Click("NewTool");
+                screen.Click("RefreshTool");
+                Assert.Contains(screen.Shown, t => t.Contains("not found"));
             }
         }
 

@@ -134,6 +134,7 @@ namespace Erp.Adapters
             return DialogResult.OK;
         }
 
+        public override bool HasChanges() { return GLBookData.HasChanges(); }
         public override void ClearData() { GLBookData.Clear(); }
         public override void ClearList() { GLBookList.Clear(); }
 

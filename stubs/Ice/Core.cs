@@ -123,7 +123,7 @@ namespace Ice.Lib.Searches
         public NamedSearch NamedSearch { get; set; } = new NamedSearch();
     }
 
-    /// <summary>Lists the rows that match a search and lets the user pick one.</summary>
+    /// <summary>Lists the rows that match a search and lets the user pick one, or cancel (Cancel button or Escape).</summary>
     public static class SearchPicker
     {
         /// <summary>Set by a test only: picks a row index among the listed rows, or -1 for cancel.</summary>
@@ -161,12 +161,18 @@ namespace Ice.Lib.Searches
                 ok.Text = "OK";
                 ok.Dock = DockStyle.Bottom;
                 ok.DialogResult = DialogResult.OK;
+                Button cancel = new Button();
+                cancel.Text = "Cancel";
+                cancel.Dock = DockStyle.Bottom;
+                cancel.DialogResult = DialogResult.Cancel;
                 grid.CellDoubleClick += delegate { dialog.DialogResult = DialogResult.OK; };
                 dialog.Text = "Search";
                 dialog.Size = new System.Drawing.Size(640, 400);
                 dialog.Controls.Add(grid);
                 dialog.Controls.Add(ok);
+                dialog.Controls.Add(cancel);
                 dialog.AcceptButton = ok;
+                dialog.CancelButton = cancel;
                 if (dialog.ShowDialog() != DialogResult.OK || grid.CurrentRow == null)
                     return -1;
                 return grid.CurrentRow.Index;

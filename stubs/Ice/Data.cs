@@ -293,8 +293,11 @@ namespace Ice.Lib.Framework
         public EpiBaseForm EpiBaseForm { get; internal set; }
         public Infragistics.Win.UltraWinStatusBar.UltraStatusPanel StatusPanel { get; set; }
         public TransactionEvent CurrentEvent { get; private set; }
-        public bool DialogReject { get { return false; } }
+        /// <summary>True when the user answered No to saving the pending changes: they are to be dropped.</summary>
+        public bool DialogReject { get; private set; }
         internal bool Loaded;
+        /// <summary>Set by the base form while the Save tool runs: it saves without asking.</summary>
+        internal bool SaveToolClicked;
 
         public event CancelEventHandler BeforeEnableDelete;
 
@@ -375,19 +378,26 @@ namespace Ice.Lib.Framework
             }
         }
 
+        /// <summary>Asks Yes/No/Cancel before pending changes are saved by another action than the Save tool: No sets DialogReject, Cancel answers false.</summary>
         public bool ConfirmUpdate(bool force)
         {
-            return true;
+            this.DialogReject = false;
+            if (this.SaveToolClicked || !this.PrimaryAdapter.HasChanges())
+                return true;
+            DialogResult answer = Ice.Lib.EpiMessageBox.Show("Save the pending changes?", "Save", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            this.DialogReject = answer == DialogResult.No;
+            return answer != DialogResult.Cancel;
         }
 
         public bool ConfirmAddNew(bool force)
         {
-            return true;
+            return this.ConfirmUpdate(force);
         }
 
+        /// <summary>Asks before pending changes are dropped; No keeps them.</summary>
         public bool ConfirmUndo(bool force)
         {
-            return true;
+            return !this.PrimaryAdapter.HasChanges() || Ice.Lib.EpiMessageBox.Show("Drop the pending changes?", "Clear", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
         }
 
         public bool ConfirmDelete(bool force)
@@ -406,9 +416,17 @@ namespace Ice.Lib.Framework
 
         protected virtual void OnButtonClick(string epiBinding) { }
 
+        /// <summary>Runs a bound button's click; an exception that escapes the screen's handler shows in the exception box.</summary>
         internal void ButtonClick(string epiBinding)
         {
-            this.OnButtonClick(epiBinding);
+            try
+            {
+                this.OnButtonClick(epiBinding);
+            }
+            catch (Exception ex)
+            {
+                Ice.Lib.ExceptionBox.Show(ex);
+            }
         }
 
         internal void RefreshControls()
@@ -453,6 +471,12 @@ namespace Ice.Lib.Framework
         public virtual DialogResult InvokeSearch(SearchOptions opts)
         {
             return SearchPicker.Pick(this.SearchTable(opts), opts) == null ? DialogResult.Cancel : DialogResult.OK;
+        }
+
+        /// <summary>True when the adapter's data holds changes not yet saved.</summary>
+        public virtual bool HasChanges()
+        {
+            return false;
         }
 
         public virtual void ClearData() { }

@@ -1,5 +1,6 @@
 // Stand-in for the Epicor client framework's launch and base form (Ice.Lib.Framework): the host part that starts the
-// screen, binds its controls after TransactionLoad, and turns toolbar clicks into the form's OnClick* calls.
+// screen, binds its controls after TransactionLoad, and turns toolbar clicks into the form's OnClick* calls (an exception
+// that escapes one shows in the ExceptionBox; the Save tool saves without the transaction's ConfirmUpdate question).
 namespace Ice.Lib.Framework
 {
     using System;
@@ -90,15 +91,32 @@ namespace Ice.Lib.Framework
             where.AddTool(key);
         }
 
+        /// <summary>Runs a tool's OnClick*; the Save tool saves without asking; an exception that escapes shows in the exception box.</summary>
         private void ToolClick(object sender, ToolClickEventArgs e)
         {
-            string key = e.Tool.Key;
+            try
+            {
+                this.RunTool(e.Tool.Key);
+            }
+            catch (Exception ex)
+            {
+                ExceptionBox.Show(ex);
+            }
+            this.trans.SaveToolClicked = false;
+            this.trans.RefreshControls();
+        }
+
+        private void RunTool(string key)
+        {
             if (key.StartsWith("EpiAddNew"))
                 this.OnClickNew(key.Substring("EpiAddNew".Length));
             else if (key == "NewTool")
                 this.OnClickNew("");
             else if (key == "SaveTool")
+            {
+                this.trans.SaveToolClicked = true;
                 this.OnClickSave();
+            }
             else if (key == "DeleteTool")
                 this.OnClickDelete();
             else if (key == "UndoTool")
@@ -113,7 +131,6 @@ namespace Ice.Lib.Framework
                 this.Close();
             else
                 this.OnClickMiscTool(key);
-            this.trans.RefreshControls();
         }
 
         /// <summary>The Delete tool is on while the last view has a row and no BeforeEnableDelete handler cancels.</summary>
