@@ -32,9 +32,13 @@ namespace GLBookEntry.Tests
             {
                 Assert.Equal("MAIN", screen.Trans.KeyField);
                 Assert.Equal("MAIN", screen.Main.detailPanel1.txtKeyField.Text);
-                screen.Type(screen.Main.detailPanel1.txtKeyField, "GROUP");
+                screen.Type(screen.Main.detailPanel1.txtKeyField, "group");
                 Assert.Equal("GROUP", screen.Trans.KeyField);
                 Assert.Equal("GROUP", screen.Main.detailPanel1.txtKeyField.Text);
+                Ice.Lib.Framework.EpiUltraCombo navigation = Screen.Get<Ice.Lib.Framework.EpiUltraComboPlus>(screen.Form, "navControl").EpiCombo;
+                Assert.Equal(2, navigation.Rows.Count);
+                navigation.Value = "MAIN";
+                Assert.Equal("MAIN", screen.Trans.KeyField);
             }
         }
 
@@ -118,10 +122,11 @@ namespace GLBookEntry.Tests
                 Erp.UI.App.GLBookEntry.RetainedEarnPanel re = screen.Main.retainedEarnPanel1;
                 screen.Type(re.glaeStandardAccount, "3000|10|00");
                 Assert.Equal("3000|10|00", screen.Trans.REAccount);
+                screen.Click("SaveTool");
+                Assert.Contains(Ice.Lib.Framework.EpiString.GetString("AskForUpdateGLBook"), screen.Shown);
+                Assert.Equal("3000|10|00", screen.Stored("GLBook", "BookID = 'MAIN'")["REAccount"]);
                 screen.Click("EpiAddNewNEWGLACCOUNTMASKS");
                 Assert.Equal(3, screen.Trans.glAccountMasksView.dataView.Count);
-                screen.Click("SaveTool");
-                Assert.Equal("3000|10|00", screen.Stored("GLBook", "BookID = 'MAIN'")["REAccount"]);
             }
         }
 
@@ -180,18 +185,21 @@ namespace GLBookEntry.Tests
         [Fact]
         public void Job10_MapABookAndRefuseASourceLinkedTwice()
         {
-            using (Screen screen = new Screen("MAIN"))
+            using (Screen screen = new Screen("GROUP"))
             {
                 Erp.UI.App.GLBookEntry.BookDetailPanel link = screen.Main.postingDockPanel1.bookDockPanel1.bookdetailPanel1;
                 Ice.Lib.Framework.EpiDataView links = screen.Trans.mapBookView;
+                screen.Type(screen.Main.detailPanel1.txtKeyField, "MAIN");
                 screen.Click("EpiAddNewNEWLINK");
                 screen.Sheet(link.cboBook);
                 link.cboBook.Focus();
                 link.cboBook.Value = "GROUP";
                 Assert.Equal("GROUP", links.dataView[links.Row]["SrcBookCOA"]);
+                Assert.Equal(4, Get<Ice.Lib.Framework.EpiDataView>(screen.Trans, "mapACTTypeView").dataView.Count);
                 Screen.Get<Ice.Lib.Framework.EpiUltraCombo>(link, "cboMap").Value = 3;
                 screen.Click("SaveTool");
                 Assert.NotNull(screen.Stored("MapBook", "TrgBook = 'MAIN' AND SrcBook = 'GROUP'"));
+                Assert.Equal("MAIN", screen.Trans.KeyField);
                 screen.Click("EpiAddNewNEWLINK");
                 link.cboBook.Value = "GROUP";
                 Assert.Contains(screen.Shown, t => t.Contains("GROUP"));

@@ -127,6 +127,28 @@ namespace GLBookEntry.Tests
         }
 
         [Fact]
+        public void RowRulesLockTheGridColumnsOfSavedRows()
+        {
+            using (Screen screen = new Screen("GROUP"))
+            {
+                EpiUltraGrid list = screen.Main.listPanel1.GrdList;
+                screen.Select(list, 0);
+                Assert.True(list.GridView.Rows[0].Cells["COACode"].ReadOnly);
+                Assert.True(list.GridView.Rows[0].Cells["BookType"].ReadOnly);
+                Assert.False(list.GridView.Rows[0].Cells["Description"].ReadOnly);
+                EpiUltraGrid links = screen.Main.postingDockPanel1.bookDockPanel1.booklistPanel1.grdList;
+                screen.Select(links, 0);
+                Assert.True(links.GridView.Rows[0].Cells["SrcBook"].ReadOnly);
+                screen.Type(screen.Main.detailPanel1.txtKeyField, "MAIN");
+                EpiUltraGrid masks = screen.Main.retainedEarnPanel1.grdAltList;
+                screen.Select(masks, 0);
+                Assert.True(masks.GridView.Rows[0].Cells["GLMaskedAccount"].ReadOnly);
+                masks.PerformAddRow();
+                Assert.False(masks.GridView.Rows[masks.ActiveRow.Index].Cells["GLMaskedAccount"].ReadOnly);
+            }
+        }
+
+        [Fact]
         public void TheLicenceCheckKeepsTheCurrencyReadOnly()
         {
             using (Screen screen = new Screen())

@@ -335,6 +335,21 @@ namespace Ice.Lib.Framework
                 control.Click += delegate { this.trans.ButtonClick(binding); };
                 return;
             }
+            if (control is EpiUltraComboPlus && ((EpiUltraComboPlus)control).ChangesRows)
+            {
+                // Lists the view's rows by the bound column; picking one makes it the view's current row.
+                EpiUltraCombo rows = ((EpiUltraComboPlus)control).EpiCombo;
+                rows.ValueMember = view.dataView.Table.PrimaryKey[0].ColumnName;
+                rows.DisplayMember = b.Column;
+                rows.DataSource = view.dataView;
+                rows.ValueChanged += delegate
+                {
+                    for (int i = 0; i < view.dataView.Count && !this.refreshing; i++)
+                        if (view.dataView[i][rows.ValueMember].Equals(rows.Value))
+                            view.Row = i;
+                };
+                return;
+            }
             if (control is EpiUltraCombo)
             {
                 EpiUltraCombo combo = (EpiUltraCombo)control;
@@ -348,9 +363,16 @@ namespace Ice.Lib.Framework
             else if (control is TextBox)
                 control.Validated += delegate
                 {
-                    if (((TextBox)control).Modified)
+                    bool savedKey = control is EpiTextBox && ((EpiTextBox)control).EpiKeyField && view.HasRow && view.dataView[view.Row].Row.RowState != DataRowState.Added;
+                    if (((TextBox)control).Modified && !savedKey)
+                    {
                         this.Write(b, control.Text);
+                        if (control is EpiGLAccountEditor)
+                            this.WriteAccountParts(b, (EpiGLAccountEditor)control);
+                    }
                     ((TextBox)control).Modified = false;
+                    if (savedKey)
+                        this.Refresh();
                 };
             foreach (var handler in this.trans.ContextHandlers)
             {
@@ -386,6 +408,35 @@ namespace Ice.Lib.Framework
                 Ice.Lib.ExceptionBox.Show(ex);
             }
             this.Refresh();
+        }
+
+        /// <summary>Once the account took, writes its segments into the columns EpiBindingSegments + 1..n and its description into EpiBindingDescription.</summary>
+        private void WriteAccountParts(Bound b, EpiGLAccountEditor editor)
+        {
+            if (!b.View.HasRow || b.View.dataView[b.View.Row][b.Column].ToString() != editor.Text)
+                return;
+            string[] segments = editor.Text.Split('|');
+            string prefix = string.IsNullOrEmpty(editor.EpiBindingSegments) ? null : editor.EpiBindingSegments.Split('.')[1];
+            for (int i = 1; prefix != null && b.View.dataView.Table.Columns.Contains(prefix + i); i++)
+                this.Write(new Bound { View = b.View, Column = prefix + i }, i <= segments.Length ? segments[i - 1] : "");
+            if (!string.IsNullOrEmpty(editor.EpiBindingDescription))
+                this.Write(new Bound { View = b.View, Column = editor.EpiBindingDescription.Split('.')[1] }, this.AccountDescription(editor));
+        }
+
+        /// <summary>The description of the editor's account in the chart of accounts of its EpiCOACodeColumn, as the account search lists it.</summary>
+        private string AccountDescription(EpiGLAccountEditor editor)
+        {
+            string[] coaBinding = editor.EpiCOACodeColumn.Split('.');
+            string coa = "";
+            foreach (EpiDataView view in this.trans.EpiDataViews)
+                if (view.ViewName == coaBinding[0] && view.HasRow)
+                    coa = view.dataView[view.Row][coaBinding[1]].ToString();
+            using (EpiBaseAdapter accounts = ProcessCaller.CreateAdapter(this.trans, "GLAcctDispAdapter"))
+            {
+                DataTable table = accounts.SearchTable(new Ice.Lib.Searches.SearchOptions(Ice.Lib.Searches.SearchMode.AutoSearch));
+                DataRow[] rows = table.Select(string.Format("COACode = '{0}' AND GLAccount = '{1}'", coa.Replace("'", "''"), editor.Text.Replace("'", "''")));
+                return rows.Length > 0 ? rows[0]["AccountDesc"].ToString() : "";
+            }
         }
 
         /// <summary>Shows every bound control's value and enables it unless its column is read-only, its view has no row, or a row rule disables it.</summary>
@@ -427,8 +478,16 @@ namespace Ice.Lib.Framework
                 if (view.HasRow && view.Row < grid.Rows.Count && (grid.ActiveRow == null || grid.ActiveRow.Index != view.Row))
                     grid.ActiveRow = grid.Rows[view.Row];
                 foreach (DataColumn column in view.dataView.Table.Columns)
-                    if ("True".Equals(column.ExtendedProperties["ReadOnly"]) && grid.DisplayLayout.Bands[0].Columns.Exists(column.ColumnName))
-                        grid.DisplayLayout.Bands[0].Columns[column.ColumnName].CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
+                {
+                    if (!grid.DisplayLayout.Bands[0].Columns.Exists(column.ColumnName))
+                        continue;
+                    Infragistics.Win.UltraWinGrid.UltraGridColumn gridColumn = grid.DisplayLayout.Bands[0].Columns[column.ColumnName];
+                    bool locked = "True".Equals(column.ExtendedProperties["ReadOnly"]) || disabled.Contains(view.ViewName + "." + column.ColumnName);
+                    if (locked && gridColumn.CellActivation == Infragistics.Win.UltraWinGrid.Activation.AllowEdit)
+                        gridColumn.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
+                    else if (!locked && gridColumn.CellActivation == Infragistics.Win.UltraWinGrid.Activation.NoEdit)
+                        gridColumn.CellActivation = Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
+                }
                 if (view.HasRow && view.Row < grid.Rows.Count)
                     grid.Rows[view.Row].Activation = disabledRows.Contains(view.ViewName) ? Infragistics.Win.UltraWinGrid.Activation.Disabled : Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
                 return;
@@ -440,7 +499,9 @@ namespace Ice.Lib.Framework
             if (col == null)
                 return;
             object value = view.HasRow ? view.dataView[view.Row][b.Column] : null;
-            if (b.Control is EpiUltraCombo)
+            if (b.Control is EpiUltraComboPlus && ((EpiUltraComboPlus)b.Control).ChangesRows)
+                ((EpiUltraComboPlus)b.Control).EpiCombo.Value = view.HasRow ? view.dataView[view.Row][view.dataView.Table.PrimaryKey[0].ColumnName] : null;
+            else if (b.Control is EpiUltraCombo)
                 ((EpiUltraCombo)b.Control).Value = value;
             else if (b.Control is EpiCheckBox)
                 ((EpiCheckBox)b.Control).Checked = value != null && value != DBNull.Value && Convert.ToBoolean(value);

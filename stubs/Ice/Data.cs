@@ -176,8 +176,6 @@ namespace Ice.Lib.Framework
                 int target = args.Row;
                 if (this.data != null && target >= this.data.Count)
                     target = this.data.Count - 1;
-                if (target < 0 && this.data != null && this.data.Count > 0)
-                    target = 0;
                 if (this.row != target)
                     this.Row = target;
                 else
@@ -229,10 +227,19 @@ namespace Ice.Lib.Framework
             if (this.data == null || this.parent == null)
                 return;
             List<string> terms = new List<string>();
-            for (int i = 0; i < this.childColumns.Length; i++)
+            List<string> childColumns = new List<string>(this.childColumns), parentColumns = new List<string>(this.parentColumns);
+            // A grandchild holds only the rows under its parent's current row: it also matches the parent's own link columns.
+            if (this.Transaction != null && this.Transaction.ForceFilterOntoGrandchildViews && this.parent.parent != null)
+                foreach (string column in this.parent.childColumns)
+                    if (this.data.Table.Columns.Contains(column))
+                    {
+                        childColumns.Add(column);
+                        parentColumns.Add(column);
+                    }
+            for (int i = 0; i < childColumns.Count; i++)
             {
-                string value = this.parent.HasRow ? this.parent.data[this.parent.row][this.parentColumns[i]].ToString() : "\u0001";
-                terms.Add(string.Format("Convert({0}, 'System.String') = '{1}'", this.childColumns[i], value.Replace("'", "''")));
+                string value = this.parent.HasRow ? this.parent.data[this.parent.row][parentColumns[i]].ToString() : "\u0001";
+                terms.Add(string.Format("Convert({0}, 'System.String') = '{1}'", childColumns[i], value.Replace("'", "''")));
             }
             this.data.RowFilter = string.Join(" AND ", terms.ToArray());
         }
@@ -472,12 +479,7 @@ namespace Ice.Lib.Framework
         /// <summary>Creates the named adapter of the server, lists its rows and returns the chosen one as a DataSet (null on cancel).</summary>
         public static object LaunchSearch(object trans, string adapterName, SearchOptions options)
         {
-            Type type = null;
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-                type = type ?? assembly.GetType("Erp.Adapters." + adapterName);
-            if (type == null)
-                throw new InvalidOperationException("No adapter " + adapterName);
-            using (EpiBaseAdapter adapter = (EpiBaseAdapter)Activator.CreateInstance(type, new object[] { trans }))
+            using (EpiBaseAdapter adapter = CreateAdapter(trans, adapterName))
             {
                 adapter.BOConnect();
                 DataTable table = adapter.SearchTable(options);
@@ -491,6 +493,17 @@ namespace Ice.Lib.Framework
                 result.Tables.Add(copy);
                 return result;
             }
+        }
+
+        /// <summary>Creates the named adapter of the server.</summary>
+        internal static EpiBaseAdapter CreateAdapter(object trans, string adapterName)
+        {
+            Type type = null;
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                type = type ?? assembly.GetType("Erp.Adapters." + adapterName);
+            if (type == null)
+                throw new InvalidOperationException("No adapter " + adapterName);
+            return (EpiBaseAdapter)Activator.CreateInstance(type, new object[] { trans });
         }
     }
 }
