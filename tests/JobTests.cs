@@ -44,7 +44,7 @@ namespace GLBookEntry.Tests
             using (Screen screen = new Screen())
             {
                 Erp.UI.App.GLBookEntry.DetailPanel detail = screen.Main.detailPanel1;
-                screen.Click("NewTool");
+                screen.Click("NewMenuTool");
                 screen.Type(detail.txtKeyField, "NEWBK");
                 screen.Type(detail.txtDescription, "New Book");
                 Screen.Get<Ice.Lib.Framework.EpiUltraCombo>(detail, "cmbCOA").Value = "MAIN";
@@ -266,15 +266,22 @@ namespace GLBookEntry.Tests
             {
                 screen.Type(screen.Main.detailPanel1.txtKeyField, "GROUP");
                 Ice.Lib.Framework.JobLib.MethodTree tree = Screen.Get<Ice.Lib.Framework.JobLib.MethodTreePanel>(screen.Form, "epiTreeViewPanel1").MethodTree;
-                TreeNode group = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Group Reporting Book");
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Main Book");
                 Assert.Equal("MAIN", screen.Trans.KeyField);
                 Assert.Equal("detailPanel1", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(screen.Main));
+                screen.Main.detailPanel1.txtDescription.Focus();
+                screen.Main.detailPanel1.txtDescription.Text = "Typed";
+                screen.Main.detailPanel1.txtDescription.Modified = true;
+                screen.Click(tree, "Group Reporting Book");
+                Assert.Equal("GROUP", screen.Trans.KeyField);
+                Assert.Equal("Typed", screen.Stored("GLBook", "BookID = 'MAIN'")["Description"]);
+                TreeNode group = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Group Reporting Book");
                 tree.SelectedNode = group.Nodes[0];
                 Assert.Equal("GROUP", screen.Trans.KeyField);
                 Assert.Equal("MAIN", screen.Trans.mapBookView.dataView[screen.Trans.mapBookView.Row]["SrcBook"]);
                 Erp.UI.App.GLBookEntry.BookDockPanel books = screen.Main.postingDockPanel1.bookDockPanel1;
                 Assert.Same(books.bookdetailPanel1, books.baseDockManager.ActivePane.Control);
+                Assert.True(books.bookdetailPanel1.ContainsFocus);
                 Assert.True(books.bookdetailPanel1.Visible);
             }
         }
@@ -295,6 +302,7 @@ namespace GLBookEntry.Tests
                 screen.Main.postingDockPanel1.baseDockManager.PaneFromControl(validation).Activate();
                 screen.Select(validation.grdValidation, 0);
                 Assert.False(screen.Tool("NewMenuTool").Enabled);
+                Assert.False(screen.Tool("NewTool").Available);
                 Assert.False(screen.Tool("DeleteTool").Enabled);
             }
         }

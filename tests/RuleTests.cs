@@ -17,7 +17,7 @@ namespace GLBookEntry.Tests
         private static void NewBook(Screen screen, string bookID)
         {
             Erp.UI.App.GLBookEntry.DetailPanel detail = screen.Main.detailPanel1;
-            screen.Click("NewTool");
+            screen.Click("NewMenuTool");
             screen.Type(detail.txtKeyField, bookID);
             screen.Type(detail.txtDescription, "Book " + bookID);
             Combo(detail, "cmbCOA").Value = "MAIN";
@@ -106,6 +106,26 @@ namespace GLBookEntry.Tests
                 screen.Shown.Clear();
                 screen.Click("DeleteTool");
                 Assert.Empty(screen.Shown);
+            }
+        }
+
+        [Fact]
+        public void NewAndDeleteActOnTheSheetInFront()
+        {
+            using (Screen screen = new Screen("CONSOL"))
+            {
+                int masks = screen.Trans.glAccountMasksView.dataView.Count;
+                screen.Click("EpiAddNewNEWGLACCOUNTMASKS");
+                Assert.Equal("retainedEarnPanel1", FormFunctions.GetActiveSheetKey(screen.Main));
+                screen.Click("DeleteTool");
+                Assert.NotNull(screen.Stored("GLBook", "BookID = 'CONSOL'"));
+                Assert.Equal(masks, screen.Trans.glAccountMasksView.dataView.Count);
+                EpiUltraCombo package = Combo(screen.Main.postingDockPanel1.conversionPanel1, "cmbPackage");
+                screen.Sheet(package);
+                package.Focus();
+                screen.Sheet(screen.Main.detailPanel1);
+                screen.Click("DeleteTool");
+                Assert.Null(screen.Stored("GLBook", "BookID = 'CONSOL'"));
             }
         }
 

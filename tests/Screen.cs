@@ -83,7 +83,24 @@ namespace GLBookEntry.Tests
             ToolStripItem item = this.Tool(toolKey);
             if (!item.Enabled)
                 throw new InvalidOperationException(toolKey + " is disabled");
-            item.PerformClick();
+            if (item is ToolStripSplitButton)
+                ((ToolStripSplitButton)item).PerformButtonClick();
+            else
+                item.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks a top node of a tree: the focus moves to the tree, then the tree's own mouse handling picks the node.</summary>
+        public void Click(TreeView tree, string text)
+        {
+            tree.Focus();
+            TreeNode node = null;
+            foreach (TreeNode n in tree.Nodes)
+                if (n.Text == text)
+                    node = n;
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0);
+            foreach (string raise in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(TreeView).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { click });
             Application.DoEvents();
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for the Epicor client framework's controls (Ice.Lib.Framework): plain Windows Forms controls that hold the
 // Epi* designer properties, and the binder that shows a view's current row in them and writes the user's edits back.
+// Focus() on a sheet (EpiBasePanel) or a text field first brings its docked sheets to the front, as the host's docking does.
 namespace Ice.Lib.Framework
 {
     using System;
@@ -30,6 +31,21 @@ namespace Ice.Lib.Framework
 
         /// <summary>The sheet shown in front, for panels that hold sheets.</summary>
         public virtual Control EpiSelectedSheet { get; set; }
+
+        /// <summary>Brings this sheet to the front and moves the focus into it, as the host's docking manager does.</summary>
+        public new bool Focus()
+        {
+            ShowSheet(this);
+            return this.ContainsFocus || this.SelectNextControl(null, true, true, true, false);
+        }
+
+        /// <summary>Brings the docked sheets holding the control to the front (a control on a hidden sheet can't take the focus).</summary>
+        internal static void ShowSheet(Control control)
+        {
+            for (Control c = control; c != null; c = c.Parent)
+                if (c is TabPage)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+        }
     }
 
     public class EpiLabel : Label
@@ -67,6 +83,13 @@ namespace Ice.Lib.Framework
         public string DBColumn { get; set; }
         public bool EpiKeyField { get; set; }
         public Infragistics.Win.Appearance Appearance { get; set; }
+
+        /// <summary>Brings the field's sheet to the front first, as the host's docking manager does.</summary>
+        public new bool Focus()
+        {
+            EpiBasePanel.ShowSheet(this);
+            return base.Focus();
+        }
     }
 
     public class EpiButton : Button, IEpiControl

@@ -68,11 +68,16 @@ namespace Ice.Lib.Framework
                 this.AfterGetByID(this, EventArgs.Empty);
         }
 
-        /// <summary>Hooks the form's toolbars: the New menu gets a tool per view made with add-new, and the base adds Refresh and Clear.</summary>
+        /// <summary>
+        /// Hooks the form's toolbars: the New menu gets a tool per view made with add-new and becomes the one New button
+        /// (NewTool's caption, its face starts New; NewTool is hidden), and the base adds Refresh and Clear.
+        /// </summary>
         protected void SetupToolbarImages(UltraToolbarsManager manager)
         {
             this.toolbars = manager;
             PopupMenuTool newMenu = (PopupMenuTool)manager.Tools["NewMenuTool"];
+            newMenu.SharedProps.Caption = manager.Tools["NewTool"].SharedProps.Caption;
+            manager.Tools["NewTool"].SharedProps.Visible = false;
             foreach (EpiDataView view in this.trans.EpiDataViews)
                 if (view.AddNewKey != null)
                     this.AddTool(manager, "EpiAddNew" + view.AddNewKey.ToUpper(), EpiString.GetString(view.AddNewKey), newMenu.Tools);
@@ -95,7 +100,7 @@ namespace Ice.Lib.Framework
             string key = e.Tool.Key;
             if (key.StartsWith("EpiAddNew"))
                 this.OnClickNew(key.Substring("EpiAddNew".Length));
-            else if (key == "NewTool")
+            else if (key == "NewTool" || key == "NewMenuTool")
                 this.OnClickNew("");
             else if (key == "SaveTool")
                 this.OnClickSave();

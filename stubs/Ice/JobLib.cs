@@ -189,14 +189,18 @@ namespace Ice.Lib.Framework.JobLib
             return null;
         }
 
+        /// <summary>Rebuilds wanted by data changes wait while the user's pick is handled (NodeChanging's save to NodeChanged), so the clicked node stays in the tree.</summary>
         protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
         {
             base.OnBeforeSelect(e);
             if (this.building || this.NodeChanging == null)
                 return;
             NodeChangingArgs args = new NodeChangingArgs { CurrentNode = this.SelectedNode as JobTreeNode, NewNode = e.Node as JobTreeNode };
+            this.picking = true;
             this.NodeChanging(this, args);
             e.Cancel = args.Cancel;
+            if (e.Cancel)
+                this.EndPicking();
         }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)
@@ -211,8 +215,13 @@ namespace Ice.Lib.Framework.JobLib
             }
             finally
             {
-                this.picking = false;
+                this.EndPicking();
             }
+        }
+
+        private void EndPicking()
+        {
+            this.picking = false;
             if (this.rebuildWanted)
             {
                 this.rebuildWanted = false;

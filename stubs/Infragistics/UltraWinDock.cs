@@ -148,6 +148,7 @@ namespace Infragistics.Win.UltraWinDock
     /// <summary>
     /// Lays its panes out inside HostControl (at EndInit, or when the host's handle is created): a TabGroup area becomes a TabControl
     /// with a tab per pane; another area shows its pane(s) docked to its side (DockedRight: fills the rest of the host).
+    /// A tab brought to the front moves the focus into its sheet, so the screen's last view follows the sheet in front.
     /// </summary>
     public class UltraDockManager : Component, ISupportInitialize
     {
@@ -205,6 +206,15 @@ namespace Infragistics.Win.UltraWinDock
             for (DockablePaneBase p = pane; p != null; p = p.Parent)
                 if (tabs.TryGetValue(p, out TabPage page) && page.Parent is TabControl tabControl) tabControl.SelectedTab = page;
             SetActive(pane);
+        }
+
+        /// <summary>Focuses the sheet's first control that takes the focus (not a tab strip), unless the focus is in the sheet already.</summary>
+        static bool FocusInto(Control sheet)
+        {
+            if (sheet.ContainsFocus) return true;
+            for (Control c = sheet.GetNextControl(null, true); c != null; c = sheet.GetNextControl(c, true))
+                if (c is ContainerControl ? FocusInto(c) : !(c is TabControl) && c.CanSelect && c.TabStop && c.Focus()) return true;
+            return false;
         }
 
         void SetActive(DockableControlPane pane)
@@ -288,6 +298,7 @@ namespace Infragistics.Win.UltraWinDock
                     if (building || tabControl.SelectedTab == null) return;
                     DockablePaneBase pane = tabs.First(t => t.Value == tabControl.SelectedTab).Key;
                     SetActive(pane as DockableControlPane ?? (pane as DockableGroupPane)?.ControlPanes().FirstOrDefault());
+                    FocusInto(tabControl.SelectedTab);
                 };
                 return tabControl;
             }
