@@ -235,6 +235,12 @@ namespace GLBookEntry.Tests
                 screen.Click("SaveTool");
                 Assert.Equal(3, screen.Stored("GLBookPackageSegmentMap", "BookID = 'MAIN' AND Package = 'Local' AND SourceSegmentNbr = " + source)["TargetSegmentNbr"]);
                 Assert.Contains(screen.Shown, t => t.StartsWith(Ice.Lib.Framework.EpiString.GetString("RevisionsReview")));
+                screen.Select(conversion.grdConversion, 2);
+                screen.Type(screen.Main.detailPanel1.txtKeyField, "GROUP");
+                Assert.Equal(map.dataView.Count, conversion.grdConversion.GridView.Rows.Count);
+                screen.Type(screen.Main.detailPanel1.txtKeyField, "MAIN");
+                screen.Edit(conversion.grdConversion, 1, "TargetSegmentNbr", "Department");
+                Assert.Equal(3, map.dataView[1]["TargetSegmentNbr"]);
             }
         }
 
@@ -256,6 +262,13 @@ namespace GLBookEntry.Tests
                 Assert.Equal(rule9, rules.Row);
                 Assert.Equal(9, rules.dataView[rules.Row]["VRuleUID"]);
                 Assert.NotEqual(Infragistics.Win.UltraWinGrid.Activation.AllowEdit, grid.Rows[rule9].Activation);
+                int rule3 = Enumerable.Range(0, rules.dataView.Count).First(i => (int)rules.dataView[i]["VRuleUID"] == 3);
+                screen.Select(grid, rule3);
+                grid.GridView.CurrentCell = grid.GridView.Rows[rule3].Cells["Action"];
+                grid.GridView.BeginEdit(true);
+                Assert.Equal(new[] { "Error", "Ignore" }, ((ComboBox)grid.GridView.EditingControl).Items.Cast<object>().Select(i => i.ToString()));
+                grid.GridView.EndEdit();
+                Assert.Equal("Ignore", rules.dataView[rule3]["Action"]);
             }
         }
 

@@ -115,10 +115,11 @@ namespace GLBookEntry.Tests
             using (Screen screen = new Screen("MAIN"))
             {
                 Erp.UI.App.GLBookEntry.RetainedEarnPanel re = screen.Main.retainedEarnPanel1;
-                screen.Select(re.grdAltList, 0);
+                screen.Select(re.grdAltList, 1);
                 screen.Answer = DialogResult.Yes;
                 re.grdAltList.PerformDeleteRows();
                 Assert.Single(Erp.BO.GLBookServer.Current.Db.Tables["GLAccountMasks"].Select("BookID = 'MAIN'"));
+                Assert.Equal(1, re.grdAltList.GridView.Rows.Count);
                 screen.Type(screen.Main.detailPanel1.txtKeyField, "GROUP");
                 screen.Select(screen.Main.postingDockPanel1.bookDockPanel1.booklistPanel1.grdList, 0);
                 screen.Main.postingDockPanel1.bookDockPanel1.booklistPanel1.grdList.PerformDeleteRows();
@@ -164,6 +165,9 @@ namespace GLBookEntry.Tests
                 masks.PerformAddRow();
                 Assert.Equal(3, screen.Trans.glAccountMasksView.dataView.Count);
                 Assert.Equal("A", screen.Trans.glAccountMasksView.dataView[screen.Trans.glAccountMasksView.Row]["RowMod"]);
+                int links = screen.Trans.mapBookView.dataView.Table.Rows.Count;
+                screen.Main.postingDockPanel1.bookDockPanel1.booklistPanel1.grdList.PerformAddRow();
+                Assert.Equal(links, screen.Trans.mapBookView.dataView.Table.Rows.Count);
             }
         }
     }

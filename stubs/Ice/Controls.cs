@@ -357,7 +357,10 @@ namespace Ice.Lib.Framework
                 if (handler.Key != binding)
                     continue;
                 if (control.ContextMenuStrip == null)
+                {
                     control.ContextMenuStrip = new ContextMenuStrip();
+                    control.ContextMenu = null; // Mono's TextBox brings its own ContextMenu, which would win over the strip
+                }
                 ContextClicked clicked = handler.Value.Value;
                 control.ContextMenuStrip.Items.Add(handler.Value.Key, null, delegate { clicked(control, control.Text); });
             }

@@ -193,7 +193,7 @@ namespace Ice.Lib.Framework
         public static void ComboFillDescrp(string list, DataTable table, EpiUltraCombo combo, bool descriptionAsValue)
         {
             DataTable codes = CodeTable(list, typeof(string));
-            table.Reset();
+            table.Clear(); // not Reset: under Mono the table's DefaultView then stays at 0 rows
             table.Merge(codes);
             combo.ValueMember = descriptionAsValue ? "CodeDesc" : "CodeID";
             combo.DisplayMember = "CodeDesc";

@@ -331,16 +331,21 @@ namespace Infragistics.Win.UltraWinGrid
             return -1;
         }
 
-        /// <summary>Mono's DataView announces a row added by AddNew twice, leaving the DataGridView a row too many: reset it afterwards.</summary>
+        /// <summary>
+        /// After any change of the view, makes the DataGridView show exactly the view's rows and puts its current row on the
+        /// active row: Mono's DataView announces a row added by AddNew twice, and a handler that throws keeps the change from
+        /// the handlers after it (the DataGridView's among them).
+        /// </summary>
         void OnViewListChanged(object sender, ListChangedEventArgs e)
         {
-            if (e.ListChangedType != ListChangedType.ItemAdded || resyncPending || !IsHandleCreated) return;
+            if (resyncPending || !IsHandleCreated) return;
             resyncPending = true;
             BeginInvoke(new Action(() =>
             {
                 resyncPending = false;
-                if (view != null && grid.Rows.Count != view.Count && grid.BindingContext != null)
-                    Try(() => ((CurrencyManager)grid.BindingContext[view]).Refresh());
+                if (view == null || grid.BindingContext == null) return;
+                if (grid.Rows.Count != view.Count) Try(() => ((CurrencyManager)grid.BindingContext[view]).Refresh());
+                MoveCurrentCell(activeIndex);
             }));
         }
 
@@ -386,7 +391,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         void MoveCurrentCell(int index)
         {
-            if (index < 0 || index >= grid.Rows.Count || grid.CurrentCell?.RowIndex == index) return;
+            // Rows out of step with the view: the DataGridView has not heard of a change yet (OnViewListChanged moves it after).
+            if (index < 0 || index >= grid.Rows.Count || grid.Rows.Count != view.Count || grid.CurrentCell?.RowIndex == index) return;
             DataGridViewColumn column = grid.CurrentCell != null && grid.Columns[grid.CurrentCell.ColumnIndex].Visible
                 ? grid.Columns[grid.CurrentCell.ColumnIndex]
                 : grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
@@ -459,10 +465,22 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>Shows the combo's display text for the stored value and stores the picked row's value (not its text).</summary>
+        /// <summary>
+        /// Shows the combo's display text for the stored value and stores the picked row's value (not its text). Its editor
+        /// offers the combo's current rows (Mono's cells keep the list they had when made) with the cell's value selected.
+        /// </summary>
         sealed class ValueListCell : DataGridViewComboBoxCell
         {
             UltraCombo Combo => (OwningColumn as ValueListColumn)?.Combo;
+
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                List<ComboItem> items = Combo.OfferedItems().ToList();
+                DataSource = items;
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                object value = GetValue(rowIndex);
+                ((ComboBox)DataGridView.EditingControl).SelectedIndex = items.FindIndex(i => DataHelper.ValuesEqual(i.Value, value));
+            }
 
             protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
                 TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context) =>

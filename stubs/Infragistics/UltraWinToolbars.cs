@@ -426,7 +426,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (item is ToolStripControlHost) return;
             item.Text = string.IsNullOrEmpty(props.Caption) ? root.Key : props.Caption;
             item.ToolTipText = props.ToolTipText ?? item.Text.Replace("&", "");
-            item.Image = ImageOf(props);
+            item.Image = ImageOf(props) ?? (props.DisplayStyle == ToolDisplayStyle.ImageOnlyOnToolbars && !(item is ToolStripMenuItem) ? BlankImage : null);
             if (!(item is ToolStripMenuItem)) item.DisplayStyle = item.Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
             if (item is ToolStripMenuItem menuItem)
             {
@@ -435,6 +435,9 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             else if (item is ToolStripButton button && root is StateButtonTool state) button.Checked = state.Checked;
         }
+
+        /// <summary>Stands in for the missing art of an image-only tool: the toolbar shows a blank button, never the tool's key.</summary>
+        static readonly Image BlankImage = new Bitmap(16, 16);
 
         Image ImageOf(SharedProps props)
         {
