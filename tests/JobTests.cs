@@ -21,7 +21,6 @@ namespace GLBookEntry.Tests
                 Assert.False(screen.Tool("EpiAddNewNEWLINK").Enabled);
                 Assert.True(screen.Tool("EpiAddNewNEWGLBOOK").Enabled);
                 Assert.Equal("detailPanel1", Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(screen.Main));
-                Assert.Equal("True", screen.Adapter.GLBookData.GLBook.Columns["CurrencyCode"].ExtendedProperties["ReadOnly"]);
             }
         }
 

@@ -42,8 +42,8 @@ namespace Erp.UI.App.GLBookEntry
         {
             // This call is required by the Windows.Forms Designer.
             this.InitializeComponent();
-            this.baseDockManager.PaneActivate += this.baseDockManager_PaneActivate;
-            this.postingDockPanel1.PanelChanged += this.postingDockPanel1_PanelChanged;
+            this.baseDockManager.PaneActivate += new Infragistics.Win.UltraWinDock.ControlPaneEventHandler(this.baseDockManager_PaneActivate);
+            this.postingDockPanel1.PanelChanged += new System.EventHandler(this.postingDockPanel1_PanelChanged);
         }
 
         /// <summary>
@@ -83,11 +83,11 @@ namespace Erp.UI.App.GLBookEntry
             {
                 if (this.baseDockManager != null)
                 {
-                    this.baseDockManager.PaneActivate -= this.baseDockManager_PaneActivate;
+                    this.baseDockManager.PaneActivate -= new Infragistics.Win.UltraWinDock.ControlPaneEventHandler(this.baseDockManager_PaneActivate);
                 }
                 if (this.postingDockPanel1 != null)
                 {
-                    this.postingDockPanel1.PanelChanged -= this.postingDockPanel1_PanelChanged;
+                    this.postingDockPanel1.PanelChanged -= new System.EventHandler(this.postingDockPanel1_PanelChanged);
                 }
                 if (this.components != null)
                 {

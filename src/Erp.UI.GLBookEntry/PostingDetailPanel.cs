@@ -1,16 +1,13 @@
 namespace Erp.UI.App.GLBookEntry
 {
     /// <summary>
-    /// Posting detail sheet: rounding account and rounding tolerance of the book.
+    /// Posting detail sheet: rounding account of the book.
     /// </summary>
     public class PostingDetailPanel : Ice.Lib.Framework.EpiBasePanel
     {
         private Ice.Lib.Framework.EpiGroupBox grpRounding;
         private Ice.Lib.Framework.EpiButton btnRndAccount;
         public Ice.Lib.Framework.EpiGLAccountEditor glRndAccount;
-        private Ice.Lib.Framework.EpiTextBox txtRndAccountDesc;
-        private Ice.Lib.Framework.EpiLabel lblRndTolerance;
-        private Ice.Lib.Framework.EpiTextBox txtRndTolerance;
 
         /// <summary>
         /// Required designer variable.
@@ -47,13 +44,8 @@ namespace Erp.UI.App.GLBookEntry
             this.grpRounding = new Ice.Lib.Framework.EpiGroupBox();
             this.btnRndAccount = new Ice.Lib.Framework.EpiButton();
             this.glRndAccount = new Ice.Lib.Framework.EpiGLAccountEditor();
-            this.txtRndAccountDesc = new Ice.Lib.Framework.EpiTextBox();
-            this.lblRndTolerance = new Ice.Lib.Framework.EpiLabel();
-            this.txtRndTolerance = new Ice.Lib.Framework.EpiTextBox();
             ((System.ComponentModel.ISupportInitialize)(this.grpRounding)).BeginInit();
             this.grpRounding.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.txtRndAccountDesc)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtRndTolerance)).BeginInit();
             this.SuspendLayout();
             // 
             // grpRounding
@@ -62,13 +54,10 @@ namespace Erp.UI.App.GLBookEntry
             | System.Windows.Forms.AnchorStyles.Right)));
             this.grpRounding.Controls.Add(this.btnRndAccount);
             this.grpRounding.Controls.Add(this.glRndAccount);
-            this.grpRounding.Controls.Add(this.txtRndAccountDesc);
-            this.grpRounding.Controls.Add(this.lblRndTolerance);
-            this.grpRounding.Controls.Add(this.txtRndTolerance);
             this.grpRounding.EpiGuid = "0d7eba84-d746-40f4-ac0e-8b54742698fd";
             this.grpRounding.Location = new System.Drawing.Point(6, 6);
             this.grpRounding.Name = "grpRounding";
-            this.grpRounding.Size = new System.Drawing.Size(580, 105);
+            this.grpRounding.Size = new System.Drawing.Size(580, 52);
             this.grpRounding.TabIndex = 0;
             resources.ApplyResources(this.grpRounding, "grpRounding");
             // 
@@ -101,39 +90,6 @@ namespace Erp.UI.App.GLBookEntry
             this.glRndAccount.Size = new System.Drawing.Size(376, 20);
             this.glRndAccount.TabIndex = 1;
             // 
-            // txtRndAccountDesc
-            // 
-            this.txtRndAccountDesc.AutoSize = false;
-            this.txtRndAccountDesc.DBColumn = "RndAccountAccountDesc";
-            this.txtRndAccountDesc.EpiBinding = "GLBook.RndAccountAccountDesc";
-            this.txtRndAccountDesc.EpiGuid = "d01ada64-934e-4555-aea6-8dfabab3aea5";
-            this.txtRndAccountDesc.Location = new System.Drawing.Point(174, 47);
-            this.txtRndAccountDesc.Name = "txtRndAccountDesc";
-            this.txtRndAccountDesc.Size = new System.Drawing.Size(376, 21);
-            this.txtRndAccountDesc.TabIndex = 2;
-            // 
-            // lblRndTolerance
-            // 
-            this.lblRndTolerance.EpiGuid = "1d5ca96f-d38f-49e6-b545-bc37fb8feb26";
-            this.lblRndTolerance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.lblRndTolerance.Location = new System.Drawing.Point(6, 74);
-            this.lblRndTolerance.Name = "lblRndTolerance";
-            this.lblRndTolerance.Size = new System.Drawing.Size(162, 20);
-            this.lblRndTolerance.TabIndex = 3;
-            resources.ApplyResources(this.lblRndTolerance, "lblRndTolerance");
-            // 
-            // txtRndTolerance
-            // 
-            this.txtRndTolerance.AutoSize = false;
-            this.txtRndTolerance.DBColumn = "RndTolerance";
-            this.txtRndTolerance.EpiBinding = "GLBook.RndTolerance";
-            this.txtRndTolerance.EpiGuid = "b1d92c22-9166-4e57-9f63-146dd0fb1d22";
-            this.txtRndTolerance.EpiLabel = "lblRndTolerance";
-            this.txtRndTolerance.Location = new System.Drawing.Point(174, 74);
-            this.txtRndTolerance.Name = "txtRndTolerance";
-            this.txtRndTolerance.Size = new System.Drawing.Size(120, 21);
-            this.txtRndTolerance.TabIndex = 4;
-            // 
             // PostingDetailPanel
             // 
             this.AutoScroll = true;
@@ -144,8 +100,6 @@ namespace Erp.UI.App.GLBookEntry
             ((System.ComponentModel.ISupportInitialize)(this.grpRounding)).EndInit();
             this.grpRounding.ResumeLayout(false);
             this.grpRounding.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.txtRndAccountDesc)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtRndTolerance)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -37,7 +37,7 @@ namespace Erp.UI.App.GLBookEntry
         {
             // This call is required by the Windows.Forms Designer.
             this.InitializeComponent();
-            this.baseDockManager.PaneActivate += this.baseDockManager_PaneActivate;
+            this.baseDockManager.PaneActivate += new Infragistics.Win.UltraWinDock.ControlPaneEventHandler(this.baseDockManager_PaneActivate);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace Erp.UI.App.GLBookEntry
             {
                 if (this.baseDockManager != null)
                 {
-                    this.baseDockManager.PaneActivate -= this.baseDockManager_PaneActivate;
+                    this.baseDockManager.PaneActivate -= new Infragistics.Win.UltraWinDock.ControlPaneEventHandler(this.baseDockManager_PaneActivate);
                 }
                 if (this.components != null)
                 {

@@ -24,7 +24,7 @@ namespace Erp.Adapters
         }
 
         private static GLBookServer Server { get { return GLBookServer.Current; } }
-        private static string S(DataRow r, string c) { return GLBookServer.S(r, c); }
+        private static string TextOf(DataRow r, string c) { return GLBookServer.TextOf(r, c); }
         private static bool Same(string a, string b) { return string.Equals(a ?? "", b ?? "", StringComparison.OrdinalIgnoreCase); }
 
         public GLBookDataSet GLBookData { get; private set; }
@@ -39,7 +39,7 @@ namespace Erp.Adapters
 
         private DataRow ClientBook(string bookID)
         {
-            return Live(GLBookData.GLBook).FirstOrDefault(r => Same(S(r, "BookID"), bookID));
+            return Live(GLBookData.GLBook).FirstOrDefault(r => Same(TextOf(r, "BookID"), bookID));
         }
 
         public bool GetNewGLBook()
@@ -70,7 +70,7 @@ namespace Erp.Adapters
             for (int i = BookTables.GetLength(0) - 1; i >= 0; i--)
             {
                 DataTable t = GLBookData.Tables[BookTables[i, 0]];
-                foreach (DataRow r in t.Rows.Cast<DataRow>().Where(r => Same(S(r, BookTables[i, 1]), bookID)).ToList())
+                foreach (DataRow r in t.Rows.Cast<DataRow>().Where(r => Same(TextOf(r, BookTables[i, 1]), bookID)).ToList())
                 {
                     bool kept = keep != null && r.RowState != DataRowState.Deleted
                         && keep.Tables[t.TableName].Rows.Find(t.PrimaryKey.Select(c => r[c]).ToArray()) != null;
@@ -83,7 +83,7 @@ namespace Erp.Adapters
         {
             Server.Update(GLBookData);
             GLBookData.AcceptChanges();
-            var ids = GLBookData.GLBook.Rows.Cast<DataRow>().Select(r => S(r, "BookID")).ToList();
+            var ids = GLBookData.GLBook.Rows.Cast<DataRow>().Select(r => TextOf(r, "BookID")).ToList();
             foreach (string id in ids)
             {
                 if (Server.Book(id) == null) RemoveBookRows(id, null);
@@ -92,7 +92,7 @@ namespace Erp.Adapters
             for (int i = 1; i < BookTables.GetLength(0); i++)
             {
                 DataTable t = GLBookData.Tables[BookTables[i, 0]];
-                foreach (DataRow r in t.Rows.Cast<DataRow>().Where(r => ClientBook(S(r, BookTables[i, 1])) == null).ToList()) t.Rows.Remove(r);
+                foreach (DataRow r in t.Rows.Cast<DataRow>().Where(r => ClientBook(TextOf(r, BookTables[i, 1])) == null).ToList()) t.Rows.Remove(r);
             }
             return true;
         }
@@ -103,15 +103,15 @@ namespace Erp.Adapters
             DataTable t = row.Table;
             if (row.RowState == DataRowState.Added)
             {
-                if (t.TableName == "GLBook") RemoveBookRows(S(row, "BookID"), null);
+                if (t.TableName == "GLBook") RemoveBookRows(TextOf(row, "BookID"), null);
                 else row.Delete();
                 return true;
             }
             Server.Delete(row);
-            if (t.TableName == "GLBook") { RemoveBookRows(S(row, "BookID"), null); return true; }
+            if (t.TableName == "GLBook") { RemoveBookRows(TextOf(row, "BookID"), null); return true; }
             if (t.TableName == "MapBook")
                 foreach (DataRow m in Live(GLBookData.MapACTType))
-                    if (Same(S(m, "TrgBook"), S(row, "TrgBook")) && GLBookServer.I(m, "LinkID") == GLBookServer.I(row, "LinkID"))
+                    if (Same(TextOf(m, "TrgBook"), TextOf(row, "TrgBook")) && GLBookServer.IntegerOf(m, "LinkID") == GLBookServer.IntegerOf(row, "LinkID"))
                         GLBookData.MapACTType.Rows.Remove(m);
             t.Rows.Remove(row);
             return true;
@@ -143,11 +143,11 @@ namespace Erp.Adapters
             List<string> codes;
             if (Same(tableName, "COASegmentNameList") && Same(fieldName, "SegmentNbr"))
             {
-                var coas = Live(GLBookData.GLBook).Select(r => S(r, "COACode")).ToList();
-                codes = Server.T("COASegment").Rows.Cast<DataRow>()
-                    .Where(s => coas.Count == 0 || coas.Any(c => Same(c, S(s, "COACode"))))
-                    .GroupBy(s => GLBookServer.I(s, "SegmentNbr")).OrderBy(g => g.Key)
-                    .Select(g => g.Key + "`" + S(g.First(), "SegmentName")).ToList();
+                var coas = Live(GLBookData.GLBook).Select(r => TextOf(r, "COACode")).ToList();
+                codes = Server.Table("COASegment").Rows.Cast<DataRow>()
+                    .Where(s => coas.Count == 0 || coas.Any(c => Same(c, TextOf(s, "COACode"))))
+                    .GroupBy(s => GLBookServer.IntegerOf(s, "SegmentNbr")).OrderBy(g => g.Key)
+                    .Select(g => g.Key + "`" + TextOf(g.First(), "SegmentName")).ToList();
             }
             else codes = Server.CodeList(tableName, fieldName);
             return codes.Count == 0 ? null : string.Join("~", codes);
@@ -158,7 +158,7 @@ namespace Erp.Adapters
             if (string.IsNullOrEmpty(bookID)) throw GLBookServer.Refuse("Select a GL book first.");
             if (Server.Find("COA", coa ?? "") == null) throw GLBookServer.Refuse(string.Format("Chart of accounts '{0}' is not valid.", coa));
             int rank = Live(GLBookData.GLAccountMasks).Concat(Server.Where("GLAccountMasks", "BookID", bookID))
-                .Where(r => Same(S(r, "BookID"), bookID)).Select(r => GLBookServer.I(r, "MaskRank")).DefaultIfEmpty(0).Max() + 1;
+                .Where(r => Same(TextOf(r, "BookID"), bookID)).Select(r => GLBookServer.IntegerOf(r, "MaskRank")).DefaultIfEmpty(0).Max() + 1;
             GLBookServer.AddCopy(GLBookData.GLAccountMasks, null, new Dictionary<string, object> {
                 { "Company", Server.Company }, { "COACode", coa }, { "BookID", bookID }, { "MaskType", type ?? "RE" }, { "MaskRank", rank }, { "RowMod", "A" } });
             return true;
@@ -168,12 +168,12 @@ namespace Erp.Adapters
         {
             DataRow book = ClientBook(bookID) ?? Server.Book(bookID);
             if (book == null) throw GLBookServer.Refuse(string.Format("GL Book '{0}' was not found.", bookID));
-            if (GLBookServer.I(book, "BookType") == 2) throw GLBookServer.Refuse("A consolidation book can't have links.");
+            if (GLBookServer.IntegerOf(book, "BookType") == 2) throw GLBookServer.Refuse("A consolidation book can't have links.");
             if (GLBookData.MapBook.Rows.Find(new object[] { bookID, linkID }) != null || Server.Find("MapBook", bookID, linkID) != null)
                 throw GLBookServer.Refuse(string.Format("Link {0} of book {1} already exists.", linkID, bookID));
             string tranCurr = Server.CodeList("MapBook", "TranCurr").Select(c => c.Substring(0, c.IndexOf('`'))).FirstOrDefault() ?? "0";
             GLBookServer.AddCopy(GLBookData.MapBook, null, new Dictionary<string, object> {
-                { "Company", Server.Company }, { "TrgBook", S(book, "BookID") }, { "TrgBookCOA", S(book, "COACode") }, { "LinkID", linkID },
+                { "Company", Server.Company }, { "TrgBook", TextOf(book, "BookID") }, { "TrgBookCOA", TextOf(book, "COACode") }, { "LinkID", linkID },
                 { "TranCurr", int.Parse(tranCurr) }, { "RowMod", "A" } });
             return true;
         }
@@ -182,7 +182,7 @@ namespace Erp.Adapters
         public void FillACTTypes(string bookID, string srcBook, int linkID)
         {
             foreach (DataRow m in GLBookData.MapACTType.Rows.Cast<DataRow>().ToList())
-                if (Same(S(m, "TrgBook"), bookID) && GLBookServer.I(m, "LinkID") == linkID) GLBookData.MapACTType.Rows.Remove(m);
+                if (Same(TextOf(m, "TrgBook"), bookID) && GLBookServer.IntegerOf(m, "LinkID") == linkID) GLBookData.MapACTType.Rows.Remove(m);
             Server.AddACTTypes(GLBookData.MapACTType, bookID, srcBook ?? "", linkID);
             foreach (DataRow m in GLBookData.MapACTType.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added).ToList()) m.AcceptChanges();
         }
@@ -203,9 +203,9 @@ namespace Erp.Adapters
             if (kind == null) throw GLBookServer.Refuse(string.Format("'{0}' is neither Gain nor Loss.", gainOrLoss));
             foreach (DataRow g in Live(GLBookData.GLBook))
             {
-                if ((S(g, "RowMod") != "A" && S(g, "RowMod") != "U") || S(g, kind + "Account") != (account ?? "")) continue;
+                if ((TextOf(g, "RowMod") != "A" && TextOf(g, "RowMod") != "U") || TextOf(g, kind + "Account") != (account ?? "")) continue;
                 string[] segs = GLBookServer.Segments(account);
-                var values = new Dictionary<string, object> { { kind + "AcctDesc", Server.AccountDescription(S(g, "COACode"), account) } };
+                var values = new Dictionary<string, object> { { kind + "AcctDesc", Server.AccountDescription(TextOf(g, "COACode"), account) } };
                 for (int i = 1; i <= 20; i++) values[kind + "SegVal" + i] = account != "" && i <= segs.Length ? segs[i - 1] : "";
                 foreach (var v in values) if (!Equals(g[v.Key], v.Value)) g[v.Key] = v.Value;
             }
@@ -225,8 +225,8 @@ namespace Erp.Adapters
             DataRow a = Server.Account(coa, account);
             if (a != null)
             {
-                accountDesc = S(a, "AccountDesc");
-                if (S(a, "CatType") != "B") warnings = string.Format("Account {0} is not a balance sheet account.", Server.Display(coa, account));
+                accountDesc = TextOf(a, "AccountDesc");
+                if (TextOf(a, "CatType") != "B") warnings = string.Format("Account {0} is not a balance sheet account.", Server.Display(coa, account));
             }
             return true;
         }
@@ -252,9 +252,9 @@ namespace Erp.Adapters
             GLBookServer server = GLBookServer.Current;
             DataTable t = GLBookSchema.Define(new BOTable("GLAcctDisp"),
                 "COACode GLAccount GLAcctDisp GLShortAcct AccountDesc CatType IsGLAccount:bool Active:bool SegValue#20");
-            foreach (DataRow a in server.T("GLAccount").Rows)
+            foreach (DataRow a in server.Table("GLAccount").Rows)
             {
-                string coa = GLBookServer.S(a, "COACode"), account = GLBookServer.S(a, "GLAccount");
+                string coa = GLBookServer.TextOf(a, "COACode"), account = GLBookServer.TextOf(a, "GLAccount");
                 string[] segs = GLBookServer.Segments(account);
                 var extra = new Dictionary<string, object> { { "GLAcctDisp", server.Display(coa, account) }, { "GLShortAcct", string.Concat(segs) } };
                 for (int i = 0; i < segs.Length && i < 20; i++) extra["SegValue" + (i + 1)] = segs[i];
@@ -274,9 +274,9 @@ namespace Erp.Adapters
         {
             GLBookServer server = GLBookServer.Current;
             DataTable t = GLBookSchema.Define(new BOTable("COASegValues"), "COACode SegmentNbr:int SegmentCode SegmentName Description Active:bool");
-            foreach (DataRow v in server.T("COASegValue").Rows)
+            foreach (DataRow v in server.Table("COASegValue").Rows)
                 GLBookServer.AddCopy(t, v, new Dictionary<string, object> {
-                    { "SegmentName", GLBookServer.S(server.Find("COASegment", GLBookServer.S(v, "COACode"), GLBookServer.I(v, "SegmentNbr")), "SegmentName") } });
+                    { "SegmentName", GLBookServer.TextOf(server.Find("COASegment", GLBookServer.TextOf(v, "COACode"), GLBookServer.IntegerOf(v, "SegmentNbr")), "SegmentName") } });
             t.AcceptChanges();
             return t;
         }
@@ -299,7 +299,7 @@ namespace Erp.Adapters
 
     public class ACTTypeAdapter : EpiBaseAdapter
     {
-        public const int RejectNone = 0, RejectUnknownRevision = 1, RejectNotDraft = 2, RejectInvalidBook = 3, RejectNoChange = 4;
+        public const int RejectNone = 0;
 
         public ACTTypeAdapter(object transaction) : base(transaction) { }
 

@@ -22,7 +22,7 @@ namespace Erp.UI.Controls.Combos
         }
 
         /// <summary>A copy of the server table this combo lists.</summary>
-        protected virtual DataTable ListTable(GLBookServer server) { return server.T(tableName).Copy(); }
+        protected virtual DataTable ListTable(GLBookServer server) { return server.Table(tableName).Copy(); }
 
         protected override object GetListData()
         {

@@ -15,9 +15,6 @@ namespace Erp.BO
         private static readonly object gate = new object();
         private static GLBookServer current;
 
-        /// <summary>Seed file to load; null means GLBookSeed.xml beside this assembly.</summary>
-        public static string SeedPath { get; set; }
-
         /// <summary>The server every adapter of the process talks to (loaded from the seed on first use).</summary>
         public static GLBookServer Current { get { lock (gate) return current ?? (current = new GLBookServer()); } }
 
@@ -62,31 +59,31 @@ namespace Erp.BO
                 Db.Tables.Add(GLBookSchema.Define(new BOTable(RefSpecs[i, 0]), RefSpecs[i, 1]));
             foreach (DataTable t in Db.Tables)
                 foreach (DataColumn c in t.Columns) c.ColumnMapping = MappingType.Attribute;
-            string path = SeedPath ?? Path.Combine(Path.GetDirectoryName(typeof(GLBookServer).Assembly.Location), "GLBookSeed.xml");
+            string path = Path.Combine(Path.GetDirectoryName(typeof(GLBookServer).Assembly.Location), "GLBookSeed.xml");
             Db.ReadXml(path, XmlReadMode.IgnoreSchema);
             foreach (DataTable t in Db.Tables) GLBookSchema.FillDefaults(t);
-            foreach (DataRow b in T("GLBook").Rows.Cast<DataRow>().ToList()) EnsureRulesAndMaps(b);
+            foreach (DataRow b in Table("GLBook").Rows.Cast<DataRow>().ToList()) EnsureRulesAndMaps(b);
             Db.AcceptChanges();
         }
 
         #region helpers
-        public DataTable T(string name) { return Db.Tables[name]; }
-        public DataRow Find(string table, params object[] key) { return T(table).Rows.Find(key); }
-        public string Company { get { return T("Company").Rows.Count > 0 ? S(T("Company").Rows[0], "Company") : ""; } }
+        public DataTable Table(string name) { return Db.Tables[name]; }
+        public DataRow Find(string table, params object[] key) { return Table(table).Rows.Find(key); }
+        public string Company { get { return Table("Company").Rows.Count > 0 ? TextOf(Table("Company").Rows[0], "Company") : ""; } }
 
-        internal static object V(DataRow r, string col)
+        internal static object ValueOf(DataRow r, string col)
         {
             return r.RowState == DataRowState.Deleted ? r[col, DataRowVersion.Original] : r[col];
         }
-        internal static string S(DataRow r, string col) { return r == null || !r.Table.Columns.Contains(col) ? "" : Convert.ToString(V(r, col)); }
-        internal static int I(DataRow r, string col) { object v = V(r, col); return v == DBNull.Value ? 0 : Convert.ToInt32(v); }
-        internal static bool B(DataRow r, string col) { object v = V(r, col); return v != DBNull.Value && Convert.ToBoolean(v); }
+        internal static string TextOf(DataRow r, string col) { return r == null || !r.Table.Columns.Contains(col) ? "" : Convert.ToString(ValueOf(r, col)); }
+        internal static int IntegerOf(DataRow r, string col) { object v = ValueOf(r, col); return v == DBNull.Value ? 0 : Convert.ToInt32(v); }
+        internal static bool BooleanOf(DataRow r, string col) { object v = ValueOf(r, col); return v != DBNull.Value && Convert.ToBoolean(v); }
         private static bool Same(string a, string b) { return string.Equals(a ?? "", b ?? "", StringComparison.OrdinalIgnoreCase); }
         internal static BusinessObjectException Refuse(string message) { return new BusinessObjectException(message); }
 
         public IEnumerable<DataRow> Where(string table, string col, string value)
         {
-            return T(table).Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && Same(S(r, col), value)).ToList();
+            return Table(table).Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && Same(TextOf(r, col), value)).ToList();
         }
 
         /// <summary>Adds a row to <paramref name="target"/> with the values of the same-named columns of <paramref name="src"/>
@@ -98,7 +95,7 @@ namespace Erp.BO
             {
                 object v = null;
                 if (extra != null && extra.ContainsKey(c.ColumnName)) v = extra[c.ColumnName];
-                else if (src != null && src.Table.Columns.Contains(c.ColumnName)) v = V(src, c.ColumnName);
+                else if (src != null && src.Table.Columns.Contains(c.ColumnName)) v = ValueOf(src, c.ColumnName);
                 if (v == null || v == DBNull.Value) v = c.DataType == typeof(Guid) ? (object)Guid.NewGuid() : c.DefaultValue;
                 values[c.Ordinal] = v;
             }
@@ -108,13 +105,13 @@ namespace Erp.BO
         private static void CopyInto(DataRow src, DataRow target)
         {
             foreach (DataColumn c in target.Table.Columns)
-                if (src.Table.Columns.Contains(c.ColumnName)) target[c] = V(src, c.ColumnName);
+                if (src.Table.Columns.Contains(c.ColumnName)) target[c] = ValueOf(src, c.ColumnName);
             if (target.Table.Columns.Contains("RowMod")) target["RowMod"] = "";
         }
 
         private static object[] Key(DataTable keyed, DataRow r, DataRowVersion version)
         {
-            return keyed.PrimaryKey.Select(c => r.HasVersion(version) ? r[c.ColumnName, version] : V(r, c.ColumnName)).ToArray();
+            return keyed.PrimaryKey.Select(c => r.HasVersion(version) ? r[c.ColumnName, version] : ValueOf(r, c.ColumnName)).ToArray();
         }
         #endregion
 
@@ -129,12 +126,12 @@ namespace Erp.BO
 
         public List<int> BalanceSegments(string coa)
         {
-            return Where("COASegment", "COACode", coa).Where(r => B(r, "IsBalance")).Select(r => I(r, "SegmentNbr")).OrderBy(n => n).ToList();
+            return Where("COASegment", "COACode", coa).Where(r => BooleanOf(r, "IsBalance")).Select(r => IntegerOf(r, "SegmentNbr")).OrderBy(n => n).ToList();
         }
 
         public string Display(string coa, string account)
         {
-            string sep = S(Find("COA", coa), "Separator");
+            string sep = TextOf(Find("COA", coa), "Separator");
             return string.Join(sep == "" ? "-" : sep, Segments(account));
         }
 
@@ -154,7 +151,7 @@ namespace Erp.BO
 
         public string AccountDescription(string coa, string account)
         {
-            return S(Account(coa, account), "AccountDesc");
+            return TextOf(Account(coa, account), "AccountDesc");
         }
 
         /// <summary>Why <paramref name="account"/> is not a valid account of chart <paramref name="coa"/>; null when it is.</summary>
@@ -168,13 +165,13 @@ namespace Erp.BO
             if (IsMask(account))
             {
                 if (!allowMask) return string.Format("Account {0} is a mask; a full account is required.", disp);
-                bool any = Where("GLAccount", "COACode", coa).Any(r => MaskMatches(account, S(r, "GLAccount")));
+                bool any = Where("GLAccount", "COACode", coa).Any(r => MaskMatches(account, TextOf(r, "GLAccount")));
                 return any ? null : string.Format("No account of chart of accounts {0} matches the mask {1}.", coa, disp);
             }
             DataRow a = Account(coa, account);
             if (a == null) return string.Format("Account {0} is not valid for chart of accounts {1}.", disp, coa);
-            if (!B(a, "Active")) return string.Format("Account {0} is inactive.", disp);
-            if (!B(a, "IsGLAccount")) return string.Format("Account {0} is not a GL account.", disp);
+            if (!BooleanOf(a, "Active")) return string.Format("Account {0} is inactive.", disp);
+            if (!BooleanOf(a, "IsGLAccount")) return string.Format("Account {0} is not a GL account.", disp);
             return null;
         }
 
@@ -183,32 +180,32 @@ namespace Erp.BO
         {
             DataRow v = Find("COASegValue", coa ?? "", nbr, value ?? "");
             if (v == null) return string.Format("Segment value {0} is not valid for segment {1} of chart of accounts {2}.", value, nbr, coa);
-            if (!B(v, "Active")) return string.Format("Segment value {0} of chart of accounts {1} is inactive.", value, coa);
+            if (!BooleanOf(v, "Active")) return string.Format("Segment value {0} of chart of accounts {1} is inactive.", value, coa);
             return null;
         }
         #endregion
 
         #region books
         public DataRow Book(string bookID) { return Find("GLBook", bookID ?? ""); }
-        public DataRow MainBook { get { return T("GLBook").Rows.Cast<DataRow>().FirstOrDefault(r => B(r, "MainBook")); } }
+        public DataRow MainBook { get { return Table("GLBook").Rows.Cast<DataRow>().FirstOrDefault(r => BooleanOf(r, "MainBook")); } }
 
         public bool HasJournalLines(string bookID) { return Where("GLJrnDtl", "BookID", bookID).Any(); }
 
         private bool RevisionActive(DataRow mapping)
         {
-            return Same(S(Find("ACTRevision", I(mapping, "ACTRevisionUID")), "RevisionStatus"), "Active");
+            return Same(TextOf(Find("ACTRevision", IntegerOf(mapping, "ACTRevisionUID")), "RevisionStatus"), "Active");
         }
 
         public bool InActiveRevision(string bookID)
         {
-            return T("ACTTypeBook").Rows.Cast<DataRow>()
-                .Any(m => (Same(S(m, "TrgBook"), bookID) || Same(S(m, "SrcBook"), bookID)) && RevisionActive(m));
+            return Table("ACTTypeBook").Rows.Cast<DataRow>()
+                .Any(m => (Same(TextOf(m, "TrgBook"), bookID) || Same(TextOf(m, "SrcBook"), bookID)) && RevisionActive(m));
         }
 
         public List<string> CodeList(string table, string field)
         {
-            return T("CodeDesc").Rows.Cast<DataRow>().Where(r => Same(S(r, "TableName"), table) && Same(S(r, "FieldName"), field))
-                .Select(r => S(r, "Code") + "`" + S(r, "CodeDesc")).ToList();
+            return Table("CodeDesc").Rows.Cast<DataRow>().Where(r => Same(TextOf(r, "TableName"), table) && Same(TextOf(r, "FieldName"), field))
+                .Select(r => TextOf(r, "Code") + "`" + TextOf(r, "CodeDesc")).ToList();
         }
 
         public bool IsCode(string table, string field, string code)
@@ -218,28 +215,28 @@ namespace Erp.BO
 
         private void EnsureRulesAndMaps(DataRow book)
         {
-            string id = S(book, "BookID"), coa = S(book, "COACode");
-            int nextUid = T("BVRule").Rows.Cast<DataRow>().Select(r => I(r, "BVRuleUID")).DefaultIfEmpty(0).Max() + 1;
-            foreach (DataRow v in T("VRule").Rows)
+            string id = TextOf(book, "BookID"), coa = TextOf(book, "COACode");
+            int nextUid = Table("BVRule").Rows.Cast<DataRow>().Select(r => IntegerOf(r, "BVRuleUID")).DefaultIfEmpty(0).Max() + 1;
+            foreach (DataRow v in Table("VRule").Rows)
             {
-                DataRow r = Find("BVRule", id, I(v, "VRuleUID"));
+                DataRow r = Find("BVRule", id, IntegerOf(v, "VRuleUID"));
                 if (r == null)
-                    AddCopy(T("BVRule"), v, new Dictionary<string, object> {
-                        { "Company", Company }, { "BookID", id }, { "Action", S(v, "DefaultAction") }, { "IsDefault", true } });
-                else if (S(r, "Action") == "") r["Action"] = S(v, "DefaultAction");
+                    AddCopy(Table("BVRule"), v, new Dictionary<string, object> {
+                        { "Company", Company }, { "BookID", id }, { "Action", TextOf(v, "DefaultAction") }, { "IsDefault", true } });
+                else if (TextOf(r, "Action") == "") r["Action"] = TextOf(v, "DefaultAction");
             }
             foreach (DataRow r in Where("BVRule", "BookID", id))
-                if (I(r, "BVRuleUID") == 0) r["BVRuleUID"] = nextUid++;
-            foreach (DataRow p in T("PostingRulesPackage").Rows)
+                if (IntegerOf(r, "BVRuleUID") == 0) r["BVRuleUID"] = nextUid++;
+            foreach (DataRow p in Table("PostingRulesPackage").Rows)
                 foreach (DataRow seg in Where("COASegment", "COACode", coa))
-                    if (Find("GLBookPackageSegmentMap", id, S(p, "Package"), I(seg, "SegmentNbr")) == null)
-                        AddCopy(T("GLBookPackageSegmentMap"), null, new Dictionary<string, object> {
-                            { "Company", Company }, { "BookID", id }, { "COACode", coa }, { "Package", S(p, "Package") },
-                            { "SourceSegmentNbr", I(seg, "SegmentNbr") }, { "TargetSegmentNbr", I(seg, "SegmentNbr") },
+                    if (Find("GLBookPackageSegmentMap", id, TextOf(p, "Package"), IntegerOf(seg, "SegmentNbr")) == null)
+                        AddCopy(Table("GLBookPackageSegmentMap"), null, new Dictionary<string, object> {
+                            { "Company", Company }, { "BookID", id }, { "COACode", coa }, { "Package", TextOf(p, "Package") },
+                            { "SourceSegmentNbr", IntegerOf(seg, "SegmentNbr") }, { "TargetSegmentNbr", IntegerOf(seg, "SegmentNbr") },
                             { "CreatedBy", "manager" }, { "CreatedOn", DateTime.Today } });
         }
 
-        private string Desc(string table, string key, string col) { return S(Find(table, key ?? ""), col); }
+        private string Desc(string table, string key, string col) { return TextOf(Find(table, key ?? ""), col); }
 
         private void SetSegments(DataRow r, string prefix, string account)
         {
@@ -250,31 +247,31 @@ namespace Erp.BO
         /// <summary>Fills the columns of a GLBook row that are computed from the data (descriptions, flags, segments).</summary>
         public void Describe(DataRow g)
         {
-            string id = S(g, "BookID"), coa = S(g, "COACode");
+            string id = TextOf(g, "BookID"), coa = TextOf(g, "COACode");
             g["COACodeDescription"] = Desc("COA", coa, "Description");
             g["COACodePerBalFmt"] = string.Join("~", BalanceSegments(coa));
-            DataRow cur = Find("Currency", S(g, "CurrencyCode"));
-            foreach (string c in new[] { "CurrDesc", "CurrName", "CurrSymbol", "CurrencyID", "DocumentDesc" }) g["CurrencyCode" + c] = S(cur, c);
-            g["FiscalCalendarDesc"] = Desc("FiscalCal", S(g, "FiscalCalendarID"), "Description");
-            g["REAccountDesc"] = AccountDescription(coa, S(g, "REAccount"));
-            string rnd = S(g, "RndAccount");
+            DataRow cur = Find("Currency", TextOf(g, "CurrencyCode"));
+            foreach (string c in new[] { "CurrDesc", "CurrName", "CurrSymbol", "CurrencyID", "DocumentDesc" }) g["CurrencyCode" + c] = TextOf(cur, c);
+            g["FiscalCalendarDesc"] = Desc("FiscalCal", TextOf(g, "FiscalCalendarID"), "Description");
+            g["REAccountDesc"] = AccountDescription(coa, TextOf(g, "REAccount"));
+            string rnd = TextOf(g, "RndAccount");
             g["RndAccountAccountDesc"] = g["RndAccoundDesc"] = AccountDescription(coa, rnd);
             g["RndAccountGLAcctDisp"] = rnd == "" ? "" : Display(coa, rnd);
             g["RndAccountGLShortAcct"] = string.Concat(Segments(rnd));
-            g["GainAcctDesc"] = AccountDescription(coa, S(g, "GainAccount"));
-            g["LossAcctDesc"] = AccountDescription(coa, S(g, "LossAccount"));
-            SetSegments(g, "RESegValue", S(g, "REAccount"));
+            g["GainAcctDesc"] = AccountDescription(coa, TextOf(g, "GainAccount"));
+            g["LossAcctDesc"] = AccountDescription(coa, TextOf(g, "LossAccount"));
+            SetSegments(g, "RESegValue", TextOf(g, "REAccount"));
             SetSegments(g, "RndSegValue", rnd);
-            SetSegments(g, "GainSegVal", S(g, "GainAccount"));
-            SetSegments(g, "LossSegVal", S(g, "LossAccount"));
-            SetSegments(g, "AccrualSegVal", S(g, "AccrualAccount"));
-            g["RevalueOptDesc"] = Desc("RevalueOpt", S(g, "RevalueOpt"), "RevalueOptDesc");
-            g["CreditRateTypeDescription"] = Desc("CurrRateGrp", S(g, "CreditRateType"), "Description");
-            g["DebitRateTypeDescription"] = Desc("CurrRateGrp", S(g, "DebitRateType"), "Description");
-            g["DefaultPackagePackageName"] = Desc("PostingRulesPackage", S(g, "DefaultPackage"), "PackageName");
+            SetSegments(g, "GainSegVal", TextOf(g, "GainAccount"));
+            SetSegments(g, "LossSegVal", TextOf(g, "LossAccount"));
+            SetSegments(g, "AccrualSegVal", TextOf(g, "AccrualAccount"));
+            g["RevalueOptDesc"] = Desc("RevalueOpt", TextOf(g, "RevalueOpt"), "RevalueOptDesc");
+            g["CreditRateTypeDescription"] = Desc("CurrRateGrp", TextOf(g, "CreditRateType"), "Description");
+            g["DebitRateTypeDescription"] = Desc("CurrRateGrp", TextOf(g, "DebitRateType"), "Description");
+            g["DefaultPackagePackageName"] = Desc("PostingRulesPackage", TextOf(g, "DefaultPackage"), "PackageName");
             DataRow main = MainBook;
-            g["MainBookID"] = B(g, "MainBook") ? id : S(main, "BookID");
-            g["SegmentMapIsNotRequired"] = main != null && Same(S(main, "COACode"), coa);
+            g["MainBookID"] = BooleanOf(g, "MainBook") ? id : TextOf(main, "BookID");
+            g["SegmentMapIsNotRequired"] = main != null && Same(TextOf(main, "COACode"), coa);
             bool posted = id != "" && HasJournalLines(id);
             g["EnableBookType"] = !posted && (id == "" || !Where("MapBook", "TrgBook", id).Any());
             g["EnableCalendar"] = !posted;
@@ -287,16 +284,16 @@ namespace Erp.BO
         public void NewBook(DataTable target)
         {
             DataRow main = MainBook;
-            DataRow coa = main != null ? Find("COA", S(main, "COACode")) : T("COA").Rows.Cast<DataRow>().FirstOrDefault();
-            DataRow company = T("Company").Rows.Cast<DataRow>().FirstOrDefault();
+            DataRow coa = main != null ? Find("COA", TextOf(main, "COACode")) : Table("COA").Rows.Cast<DataRow>().FirstOrDefault();
+            DataRow company = Table("Company").Rows.Cast<DataRow>().FirstOrDefault();
             var tmp = new GLBookDataSet().GLBook;
             DataRow g = AddCopy(tmp, null, new Dictionary<string, object> {
-                { "Company", Company }, { "MainBook", main == null }, { "COACode", S(coa, "COACode") }, { "BookType", 1 },
-                { "CurrencyCode", main != null ? S(main, "CurrencyCode") : S(company, "BaseCurrency") },
-                { "FiscalCalendarID", main != null ? S(main, "FiscalCalendarID") : S(T("FiscalCal").Rows.Cast<DataRow>().FirstOrDefault(), "FiscalCalendarID") },
+                { "Company", Company }, { "MainBook", main == null }, { "COACode", TextOf(coa, "COACode") }, { "BookType", 1 },
+                { "CurrencyCode", main != null ? TextOf(main, "CurrencyCode") : TextOf(company, "BaseCurrency") },
+                { "FiscalCalendarID", main != null ? TextOf(main, "FiscalCalendarID") : TextOf(Table("FiscalCal").Rows.Cast<DataRow>().FirstOrDefault(), "FiscalCalendarID") },
                 { "OpenBalUpdateOpt", CodeList("GLBook", "OpenBalUpdateOpt").Select(c => c.Substring(0, c.IndexOf('`'))).FirstOrDefault() ?? "" },
-                { "RevalueOpt", S(T("RevalueOpt").Rows.Cast<DataRow>().FirstOrDefault(), "RevalueOpt") },
-                { "CreditRateType", S(company, "DefaultRateType") }, { "DebitRateType", S(company, "DefaultRateType") } });
+                { "RevalueOpt", TextOf(Table("RevalueOpt").Rows.Cast<DataRow>().FirstOrDefault(), "RevalueOpt") },
+                { "CreditRateType", TextOf(company, "DefaultRateType") }, { "DebitRateType", TextOf(company, "DefaultRateType") } });
             Describe(g);
             g["RowMod"] = "A";
             AddCopy(target, g);
@@ -307,33 +304,33 @@ namespace Erp.BO
         {
             DataRow b = Book(bookID);
             if (b == null) throw Refuse(string.Format("GL Book '{0}' was not found.", bookID));
-            string id = S(b, "BookID"), coa = S(b, "COACode");
+            string id = TextOf(b, "BookID"), coa = TextOf(b, "COACode");
             var ds = new GLBookDataSet();
             Describe(AddCopy(ds.GLBook, b, new Dictionary<string, object> { { "RowMod", "" } }));
             foreach (DataRow m in Where("GLAccountMasks", "BookID", id))
             {
                 DataRow r = AddCopy(ds.GLAccountMasks, m);
-                r["GLMaskAcctDisp"] = Display(coa, S(m, "GLMaskedAccount"));
-                r["TgtAcctDisp"] = S(m, "TgtAccount") == "" ? "" : Display(coa, S(m, "TgtAccount"));
+                r["GLMaskAcctDisp"] = Display(coa, TextOf(m, "GLMaskedAccount"));
+                r["TgtAcctDisp"] = TextOf(m, "TgtAccount") == "" ? "" : Display(coa, TextOf(m, "TgtAccount"));
             }
             foreach (DataRow v in Where("BVRule", "BookID", id))
             {
-                DataRow rule = Find("VRule", I(v, "VRuleUID"));
+                DataRow rule = Find("VRule", IntegerOf(v, "VRuleUID"));
                 AddCopy(ds.BVRule, v, new Dictionary<string, object> {
-                    { "Description", S(rule, "Description") }, { "ActionList", S(rule, "ActionList") }, { "VLevel", S(rule, "VLevel") } });
+                    { "Description", TextOf(rule, "Description") }, { "ActionList", TextOf(rule, "ActionList") }, { "VLevel", TextOf(rule, "VLevel") } });
             }
             foreach (DataRow l in Where("MapBook", "TrgBook", id))
             {
-                DataRow src = Book(S(l, "SrcBook"));
+                DataRow src = Book(TextOf(l, "SrcBook"));
                 AddCopy(ds.MapBook, l, new Dictionary<string, object> {
-                    { "TrgBookCOA", coa }, { "SrcBookCOA", S(src, "COACode") }, { "SrcBookDescription", S(src, "Description") } });
-                AddACTTypes(ds.MapACTType, id, S(l, "SrcBook"), I(l, "LinkID"));
+                    { "TrgBookCOA", coa }, { "SrcBookCOA", TextOf(src, "COACode") }, { "SrcBookDescription", TextOf(src, "Description") } });
+                AddACTTypes(ds.MapACTType, id, TextOf(l, "SrcBook"), IntegerOf(l, "LinkID"));
             }
             foreach (DataRow p in Where("GLBookPackageSegmentMap", "BookID", id))
                 AddCopy(ds.GLBookPackageSegmentMap, p, new Dictionary<string, object> {
                     { "COACode", coa },
-                    { "SourceSegmentName", S(Find("COASegment", coa, I(p, "SourceSegmentNbr")), "SegmentName") },
-                    { "TargetSegmentName", S(Find("COASegment", coa, I(p, "TargetSegmentNbr")), "SegmentName") } });
+                    { "SourceSegmentName", TextOf(Find("COASegment", coa, IntegerOf(p, "SourceSegmentNbr")), "SegmentName") },
+                    { "TargetSegmentName", TextOf(Find("COASegment", coa, IntegerOf(p, "TargetSegmentNbr")), "SegmentName") } });
             AddSegmentNames(ds.COASegmentNameList);
             ds.AcceptChanges();
             return ds;
@@ -341,20 +338,20 @@ namespace Erp.BO
 
         public void AddSegmentNames(DataTable target)
         {
-            foreach (DataRow s in T("COASegment").Rows)
-                if (target.Rows.Find(new object[] { S(s, "COACode"), I(s, "SegmentNbr") }) == null) AddCopy(target, s);
+            foreach (DataRow s in Table("COASegment").Rows)
+                if (target.Rows.Find(new object[] { TextOf(s, "COACode"), IntegerOf(s, "SegmentNbr") }) == null) AddCopy(target, s);
         }
 
         /// <summary>The GL transaction type revisions (not obsolete) a link can post through, and whether they are mapped.</summary>
         public void AddACTTypes(DataTable target, string trgBook, string srcBook, int linkID)
         {
-            foreach (DataRow rev in T("ACTRevision").Rows.Cast<DataRow>().OrderBy(r => I(r, "ACTTypeUID")).ThenBy(r => I(r, "ACTRevisionUID")))
+            foreach (DataRow rev in Table("ACTRevision").Rows.Cast<DataRow>().OrderBy(r => IntegerOf(r, "ACTTypeUID")).ThenBy(r => IntegerOf(r, "ACTRevisionUID")))
             {
-                if (Same(S(rev, "RevisionStatus"), "Obsolete")) continue;
-                bool exists = srcBook != "" && Find("ACTTypeBook", I(rev, "ACTRevisionUID"), trgBook, srcBook) != null;
+                if (Same(TextOf(rev, "RevisionStatus"), "Obsolete")) continue;
+                bool exists = srcBook != "" && Find("ACTTypeBook", IntegerOf(rev, "ACTRevisionUID"), trgBook, srcBook) != null;
                 AddCopy(target, rev, new Dictionary<string, object> {
                     { "Company", Company }, { "BookID", trgBook }, { "TrgBook", trgBook }, { "SrcBook", srcBook }, { "LinkID", linkID },
-                    { "DisplayName", S(Find("ACTType", I(rev, "ACTTypeUID")), "DisplayName") },
+                    { "DisplayName", TextOf(Find("ACTType", IntegerOf(rev, "ACTTypeUID")), "DisplayName") },
                     { "EnableMapping", exists }, { "MapExists", exists }, { "RowMod", "" } });
             }
         }
@@ -362,7 +359,7 @@ namespace Erp.BO
         public DataTable BookList()
         {
             var t = new GLBookListDataSet().GLBookList;
-            foreach (DataRow b in T("GLBook").Rows) AddCopy(t, b, new Dictionary<string, object> { { "RowMod", "" } });
+            foreach (DataRow b in Table("GLBook").Rows) AddCopy(t, b, new Dictionary<string, object> { { "RowMod", "" } });
             t.AcceptChanges();
             return t;
         }
@@ -376,50 +373,49 @@ namespace Erp.BO
 
         private string BookCOA(GLBookDataSet ds, string bookID)
         {
-            DataRow b = ds.GLBook.Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && Same(S(r, "BookID"), bookID));
-            return S(b ?? Book(bookID), "COACode");
+            DataRow b = ds.GLBook.Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && Same(TextOf(r, "BookID"), bookID));
+            return TextOf(b ?? Book(bookID), "COACode");
         }
 
         private bool BookExists(GLBookDataSet ds, string bookID)
         {
-            return ds.GLBook.Rows.Cast<DataRow>().Any(r => r.RowState != DataRowState.Deleted && Same(S(r, "BookID"), bookID)) || Book(bookID) != null;
+            return ds.GLBook.Rows.Cast<DataRow>().Any(r => r.RowState != DataRowState.Deleted && Same(TextOf(r, "BookID"), bookID)) || Book(bookID) != null;
         }
 
         private void CheckBook(DataRow g)
         {
-            string id = S(g, "BookID").Trim(), coa = S(g, "COACode");
+            string id = TextOf(g, "BookID").Trim(), coa = TextOf(g, "COACode");
             if (id == "") throw Refuse("Book ID is required.");
             if (g.RowState == DataRowState.Added && Book(id) != null) throw Refuse(string.Format("GL Book {0} already exists.", id));
-            if (g.RowState == DataRowState.Modified && !Same(Convert.ToString(g["BookID", DataRowVersion.Original]), S(g, "BookID")))
+            if (g.RowState == DataRowState.Modified && !Same(Convert.ToString(g["BookID", DataRowVersion.Original]), TextOf(g, "BookID")))
                 throw Refuse("The Book ID of a saved book can't change.");
             if (Find("COA", coa) == null) throw Refuse(string.Format("Chart of accounts '{0}' is not valid.", coa));
-            if (Find("FiscalCal", S(g, "FiscalCalendarID")) == null) throw Refuse(string.Format("Fiscal calendar '{0}' is not valid.", S(g, "FiscalCalendarID")));
-            if (Find("Currency", S(g, "CurrencyCode")) == null) throw Refuse(string.Format("Currency '{0}' is not valid.", S(g, "CurrencyCode")));
-            string why = BookTypeError(I(g, "BookType"), B(g, "MainBook"));
+            if (Find("FiscalCal", TextOf(g, "FiscalCalendarID")) == null) throw Refuse(string.Format("Fiscal calendar '{0}' is not valid.", TextOf(g, "FiscalCalendarID")));
+            if (Find("Currency", TextOf(g, "CurrencyCode")) == null) throw Refuse(string.Format("Currency '{0}' is not valid.", TextOf(g, "CurrencyCode")));
+            string why = BookTypeError(IntegerOf(g, "BookType"), BooleanOf(g, "MainBook"));
             if (why != null) throw Refuse(why);
-            if (B(g, "MainBook") && B(g, "Inactive")) throw Refuse("The main book can't be inactive.");
+            if (BooleanOf(g, "MainBook") && BooleanOf(g, "Inactive")) throw Refuse("The main book can't be inactive.");
             if (g.RowState == DataRowState.Modified)
             {
                 DataRow stored = Book(id);
-                if (stored != null && HasJournalLines(id) && (!Same(S(stored, "COACode"), coa) || !Same(S(stored, "FiscalCalendarID"), S(g, "FiscalCalendarID"))))
+                if (stored != null && HasJournalLines(id) && (!Same(TextOf(stored, "COACode"), coa) || !Same(TextOf(stored, "FiscalCalendarID"), TextOf(g, "FiscalCalendarID"))))
                     throw Refuse(string.Format("Book {0} has journal lines: its chart of accounts and fiscal calendar can't change.", id));
             }
-            if (S(g, "OpenBalUpdateOpt") != "" && !IsCode("GLBook", "OpenBalUpdateOpt", S(g, "OpenBalUpdateOpt")))
-                throw Refuse(string.Format("Opening balance update option '{0}' is not valid.", S(g, "OpenBalUpdateOpt")));
-            why = RevalueOptError(S(g, "RevalueOpt")) ?? RateTypeError(S(g, "CreditRateType")) ?? RateTypeError(S(g, "DebitRateType"))
-                ?? ContextError(S(g, "GLGainAcctContext")) ?? ContextError(S(g, "GLLossAcctContext"));
+            if (TextOf(g, "OpenBalUpdateOpt") != "" && !IsCode("GLBook", "OpenBalUpdateOpt", TextOf(g, "OpenBalUpdateOpt")))
+                throw Refuse(string.Format("Opening balance update option '{0}' is not valid.", TextOf(g, "OpenBalUpdateOpt")));
+            why = RevalueOptError(TextOf(g, "RevalueOpt")) ?? RateTypeError(TextOf(g, "CreditRateType")) ?? RateTypeError(TextOf(g, "DebitRateType"))
+                ?? ContextError(TextOf(g, "GLGainAcctContext")) ?? ContextError(TextOf(g, "GLLossAcctContext"));
             if (why != null) throw Refuse(why);
-            string pkg = S(g, "DefaultPackage");
-            if (pkg != "" && !B(Find("PostingRulesPackage", pkg), "CanBeDefault"))
+            string pkg = TextOf(g, "DefaultPackage");
+            if (pkg != "" && !BooleanOf(Find("PostingRulesPackage", pkg), "CanBeDefault"))
                 throw Refuse(string.Format("Posting rules package '{0}' can't be a default package.", pkg));
-            if (I(g, "BookType") == 2 && Where("MapBook", "TrgBook", id).Any())
+            if (IntegerOf(g, "BookType") == 2 && Where("MapBook", "TrgBook", id).Any())
                 throw Refuse(string.Format("Book {0} has links: it can't become a consolidation book.", id));
-            if (Convert.ToDecimal(V(g, "RndTolerance")) < 0) throw Refuse("The rounding tolerance can't be negative.");
-            CheckAccount(coa, S(g, "REAccount"), true, "Retained earnings");
-            CheckAccount(coa, S(g, "RndAccount"), false, "Rounding");
-            if (S(g, "GLGainAcctContext") == "") CheckAccount(coa, S(g, "GainAccount"), false, "Exchange gain");
-            if (S(g, "GLLossAcctContext") == "") CheckAccount(coa, S(g, "LossAccount"), false, "Exchange loss");
-            string from = S(g, "FromNatAccount"), to = S(g, "ToNatAccount");
+            CheckAccount(coa, TextOf(g, "REAccount"), true, "Retained earnings");
+            CheckAccount(coa, TextOf(g, "RndAccount"), false, "Rounding");
+            if (TextOf(g, "GLGainAcctContext") == "") CheckAccount(coa, TextOf(g, "GainAccount"), false, "Exchange gain");
+            if (TextOf(g, "GLLossAcctContext") == "") CheckAccount(coa, TextOf(g, "LossAccount"), false, "Exchange loss");
+            string from = TextOf(g, "FromNatAccount"), to = TextOf(g, "ToNatAccount");
             foreach (string nat in new[] { from, to })
                 if (nat != "" && (why = SegmentValueError(coa, 1, nat)) != null) throw Refuse(why);
             if (from != "" && to != "" && string.CompareOrdinal(from, to) > 0)
@@ -446,37 +442,37 @@ namespace Erp.BO
 
         private void CheckLink(GLBookDataSet ds, DataRow l)
         {
-            string trg = S(l, "TrgBook"), src = S(l, "SrcBook");
+            string trg = TextOf(l, "TrgBook"), src = TextOf(l, "SrcBook");
             if (!BookExists(ds, trg)) throw Refuse(string.Format("GL Book '{0}' was not found.", trg));
-            DataRow trgRow = ds.GLBook.Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && Same(S(r, "BookID"), trg)) ?? Book(trg);
-            if (I(trgRow, "BookType") == 2) throw Refuse("A consolidation book can't have links.");
-            if (src == "") throw Refuse(string.Format("Link {0} of book {1} needs a source book.", I(l, "LinkID"), trg));
+            DataRow trgRow = ds.GLBook.Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && Same(TextOf(r, "BookID"), trg)) ?? Book(trg);
+            if (IntegerOf(trgRow, "BookType") == 2) throw Refuse("A consolidation book can't have links.");
+            if (src == "") throw Refuse(string.Format("Link {0} of book {1} needs a source book.", IntegerOf(l, "LinkID"), trg));
             DataRow srcRow = Book(src);
             if (srcRow == null) throw Refuse(string.Format("Source book '{0}' was not found.", src));
             if (Same(src, trg)) throw Refuse("A book can't be linked to itself.");
-            if (I(srcRow, "BookType") == 2) throw Refuse(string.Format("Consolidation book {0} can't be a source book.", src));
-            bool dup = ds.MapBook.Rows.Cast<DataRow>().Concat(T("MapBook").Rows.Cast<DataRow>())
-                .Any(o => o.RowState != DataRowState.Deleted && Same(S(o, "TrgBook"), trg) && Same(S(o, "SrcBook"), src) && I(o, "LinkID") != I(l, "LinkID"));
+            if (IntegerOf(srcRow, "BookType") == 2) throw Refuse(string.Format("Consolidation book {0} can't be a source book.", src));
+            bool dup = ds.MapBook.Rows.Cast<DataRow>().Concat(Table("MapBook").Rows.Cast<DataRow>())
+                .Any(o => o.RowState != DataRowState.Deleted && Same(TextOf(o, "TrgBook"), trg) && Same(TextOf(o, "SrcBook"), src) && IntegerOf(o, "LinkID") != IntegerOf(l, "LinkID"));
             if (dup) throw Refuse(string.Format("Book {0} is already linked to source book {1}.", trg, src));
-            string srcCOA = S(srcRow, "COACode"), trgCOA = BookCOA(ds, trg);
-            int map = I(l, "COAMapUID");
+            string srcCOA = TextOf(srcRow, "COACode"), trgCOA = BookCOA(ds, trg);
+            int map = IntegerOf(l, "COAMapUID");
             DataRow mapRow = Find("COAMap", map);
-            if ((map != 0 || !Same(srcCOA, trgCOA)) && (mapRow == null || !Same(S(mapRow, "SourceCOA"), srcCOA) || !Same(S(mapRow, "TargetCOA"), trgCOA)))
+            if ((map != 0 || !Same(srcCOA, trgCOA)) && (mapRow == null || !Same(TextOf(mapRow, "SourceCOA"), srcCOA) || !Same(TextOf(mapRow, "TargetCOA"), trgCOA)))
                 throw Refuse(string.Format("Link from {0} to {1} needs a chart of accounts map from {2} to {3}.", src, trg, srcCOA, trgCOA));
-            if (!IsCode("MapBook", "TranCurr", I(l, "TranCurr").ToString())) throw Refuse(string.Format("Currency option {0} is not valid.", I(l, "TranCurr")));
+            if (!IsCode("MapBook", "TranCurr", IntegerOf(l, "TranCurr").ToString())) throw Refuse(string.Format("Currency option {0} is not valid.", IntegerOf(l, "TranCurr")));
         }
 
         private void CheckMask(GLBookDataSet ds, DataRow m)
         {
-            string book = S(m, "BookID"), coa = BookCOA(ds, book), mask = S(m, "GLMaskedAccount");
+            string book = TextOf(m, "BookID"), coa = BookCOA(ds, book), mask = TextOf(m, "GLMaskedAccount");
             if (!BookExists(ds, book)) throw Refuse(string.Format("GL Book '{0}' was not found.", book));
             if (mask == "") throw Refuse("The account mask is required.");
             string why = AccountError(coa, mask, true);
             if (why != null) throw Refuse("Account mask: " + why);
-            if (S(m, "TgtAccount") == "") throw Refuse(string.Format("Account mask {0} needs a target account.", Display(coa, mask)));
-            CheckAccount(coa, S(m, "TgtAccount"), false, "Target");
+            if (TextOf(m, "TgtAccount") == "") throw Refuse(string.Format("Account mask {0} needs a target account.", Display(coa, mask)));
+            CheckAccount(coa, TextOf(m, "TgtAccount"), false, "Target");
             bool dup = ds.GLAccountMasks.Rows.Cast<DataRow>().Concat(Where("GLAccountMasks", "BookID", book))
-                .Any(o => o.RowState != DataRowState.Deleted && Same(S(o, "BookID"), book) && Same(S(o, "GLMaskedAccount"), mask) && I(o, "MaskRank") != I(m, "MaskRank"));
+                .Any(o => o.RowState != DataRowState.Deleted && Same(TextOf(o, "BookID"), book) && Same(TextOf(o, "GLMaskedAccount"), mask) && IntegerOf(o, "MaskRank") != IntegerOf(m, "MaskRank"));
             if (dup) throw Refuse(string.Format("Account mask {0} already exists in book {1}.", Display(coa, mask), book));
         }
 
@@ -485,43 +481,43 @@ namespace Erp.BO
         {
             var books = Changed(ds.GLBook, DataRowState.Added | DataRowState.Modified).ToList();
             foreach (DataRow g in books) CheckBook(g);
-            if (books.Count > 0 && !books.Any(g => B(g, "MainBook"))
-                && !T("GLBook").Rows.Cast<DataRow>().Any(s => B(s, "MainBook") && !books.Any(g => Same(S(g, "BookID"), S(s, "BookID")))))
+            if (books.Count > 0 && !books.Any(g => BooleanOf(g, "MainBook"))
+                && !Table("GLBook").Rows.Cast<DataRow>().Any(s => BooleanOf(s, "MainBook") && !books.Any(g => Same(TextOf(g, "BookID"), TextOf(s, "BookID")))))
                 throw Refuse("One book must be the main book.");
-            foreach (DataRow g in Changed(ds.GLBook, DataRowState.Deleted)) CheckDeleteBook(S(g, "BookID"));
+            foreach (DataRow g in Changed(ds.GLBook, DataRowState.Deleted)) CheckDeleteBook(TextOf(g, "BookID"));
             foreach (DataRow m in Changed(ds.GLAccountMasks, DataRowState.Added | DataRowState.Modified)) CheckMask(ds, m);
             foreach (DataRow l in Changed(ds.MapBook, DataRowState.Added | DataRowState.Modified)) CheckLink(ds, l);
             foreach (DataRow l in Changed(ds.MapBook, DataRowState.Deleted)) CheckDeleteLink(l);
             foreach (DataRow p in Changed(ds.GLBookPackageSegmentMap, DataRowState.Added | DataRowState.Modified))
             {
-                int target = I(p, "TargetSegmentNbr");
-                if (target != 0 && Find("COASegment", BookCOA(ds, S(p, "BookID")), target) == null)
-                    throw Refuse(string.Format("Segment {0} is not a segment of the chart of accounts of book {1}.", target, S(p, "BookID")));
+                int target = IntegerOf(p, "TargetSegmentNbr");
+                if (target != 0 && Find("COASegment", BookCOA(ds, TextOf(p, "BookID")), target) == null)
+                    throw Refuse(string.Format("Segment {0} is not a segment of the chart of accounts of book {1}.", target, TextOf(p, "BookID")));
             }
             foreach (DataRow r in Changed(ds.BVRule, DataRowState.Added | DataRowState.Deleted))
                 throw Refuse("Validation rules can't be added or deleted.");
 
-            foreach (DataRow g in Changed(ds.GLBook, DataRowState.Deleted)) DeleteBook(S(g, "BookID"));
+            foreach (DataRow g in Changed(ds.GLBook, DataRowState.Deleted)) DeleteBook(TextOf(g, "BookID"));
             foreach (DataRow g in Changed(ds.GLBook, DataRowState.Added | DataRowState.Modified))
             {
-                DataRow stored = Book(S(g, "BookID"));
-                if (stored == null) stored = AddCopy(T("GLBook"), g);
+                DataRow stored = Book(TextOf(g, "BookID"));
+                if (stored == null) stored = AddCopy(Table("GLBook"), g);
                 CopyInto(g, stored);
                 stored["COABalFmtChg"] = false;
                 stored["isDefaultBook"] = false;
-                if (B(stored, "MainBook"))
-                    foreach (DataRow other in T("GLBook").Rows) if (other != stored) other["MainBook"] = false;
+                if (BooleanOf(stored, "MainBook"))
+                    foreach (DataRow other in Table("GLBook").Rows) if (other != stored) other["MainBook"] = false;
                 EnsureRulesAndMaps(stored);
             }
-            string mainID = S(MainBook, "BookID");
-            foreach (DataRow b in T("GLBook").Rows) b["MainBookID"] = mainID;
+            string mainID = TextOf(MainBook, "BookID");
+            foreach (DataRow b in Table("GLBook").Rows) b["MainBookID"] = mainID;
             foreach (string table in new[] { "GLAccountMasks", "BVRule", "MapBook", "GLBookPackageSegmentMap" })
-                Store(ds.Tables[table], T(table));
-            foreach (DataRow m in Changed(T("GLAccountMasks"), DataRowState.Added | DataRowState.Modified))
+                Store(ds.Tables[table], Table(table));
+            foreach (DataRow m in Changed(Table("GLAccountMasks"), DataRowState.Added | DataRowState.Modified))
             {
-                SetSegments(m, "SegValue", S(m, "GLMaskedAccount"));
-                SetSegments(m, "TgtSegValue", S(m, "TgtAccount"));
-                m["COACode"] = S(Book(S(m, "BookID")), "COACode");
+                SetSegments(m, "SegValue", TextOf(m, "GLMaskedAccount"));
+                SetSegments(m, "TgtSegValue", TextOf(m, "TgtAccount"));
+                m["COACode"] = TextOf(Book(TextOf(m, "BookID")), "COACode");
             }
             Db.AcceptChanges();
         }
@@ -544,11 +540,11 @@ namespace Erp.BO
 
         private void CheckDeleteBook(string id)
         {
-            if (B(Book(id), "MainBook")) throw Refuse(string.Format("Book {0} is the main book and can't be deleted.", id));
+            if (BooleanOf(Book(id), "MainBook")) throw Refuse(string.Format("Book {0} is the main book and can't be deleted.", id));
             if (InActiveRevision(id)) throw Refuse(string.Format("Book {0} is used in an active revision of a GL transaction type and can't be deleted.", id));
             if (HasJournalLines(id)) throw Refuse(string.Format("Book {0} has journal lines and can't be deleted.", id));
             DataRow asSource = Where("MapBook", "SrcBook", id).FirstOrDefault();
-            if (asSource != null) throw Refuse(string.Format("Book {0} is the source book of a link of book {1} and can't be deleted.", id, S(asSource, "TrgBook")));
+            if (asSource != null) throw Refuse(string.Format("Book {0} is the source book of a link of book {1} and can't be deleted.", id, TextOf(asSource, "TrgBook")));
         }
 
         private void DeleteBook(string id)
@@ -563,8 +559,8 @@ namespace Erp.BO
 
         private void CheckDeleteLink(DataRow l)
         {
-            string trg = S(l, "TrgBook"), src = S(l, "SrcBook");
-            if (T("ACTTypeBook").Rows.Cast<DataRow>().Any(m => Same(S(m, "TrgBook"), trg) && Same(S(m, "SrcBook"), src) && RevisionActive(m)))
+            string trg = TextOf(l, "TrgBook"), src = TextOf(l, "SrcBook");
+            if (Table("ACTTypeBook").Rows.Cast<DataRow>().Any(m => Same(TextOf(m, "TrgBook"), trg) && Same(TextOf(m, "SrcBook"), src) && RevisionActive(m)))
                 throw Refuse(string.Format("The link from {0} to {1} is used in an active revision of a GL transaction type and can't be deleted.", src, trg));
         }
 
@@ -574,22 +570,22 @@ namespace Erp.BO
             switch (row.Table.TableName)
             {
                 case "GLBook":
-                    string id = S(row, "BookID");
+                    string id = TextOf(row, "BookID");
                     if (Book(id) == null) throw Refuse(string.Format("GL Book '{0}' was not found.", id));
                     CheckDeleteBook(id);
                     DeleteBook(id);
                     break;
                 case "GLAccountMasks":
-                    DataRow mask = T("GLAccountMasks").Rows.Find(Key(T("GLAccountMasks"), row, DataRowVersion.Original));
+                    DataRow mask = Table("GLAccountMasks").Rows.Find(Key(Table("GLAccountMasks"), row, DataRowVersion.Original));
                     if (mask != null) mask.Delete();
                     break;
                 case "MapBook":
                     CheckDeleteLink(row);
-                    DataRow link = T("MapBook").Rows.Find(Key(T("MapBook"), row, DataRowVersion.Original));
+                    DataRow link = Table("MapBook").Rows.Find(Key(Table("MapBook"), row, DataRowVersion.Original));
                     if (link != null)
                     {
-                        foreach (DataRow m in Where("ACTTypeBook", "TrgBook", S(link, "TrgBook")))
-                            if (Same(S(m, "SrcBook"), S(link, "SrcBook"))) m.Delete();
+                        foreach (DataRow m in Where("ACTTypeBook", "TrgBook", TextOf(link, "TrgBook")))
+                            if (Same(TextOf(m, "SrcBook"), TextOf(link, "SrcBook"))) m.Delete();
                         link.Delete();
                     }
                     break;
@@ -607,23 +603,23 @@ namespace Erp.BO
         public int MapBook(bool add, int typeUid, int revUid, string trgBook, string srcBook, int coaMapUid, int tranCurr)
         {
             DataRow rev = Find("ACTRevision", revUid);
-            if (rev == null || I(rev, "ACTTypeUID") != typeUid) return 1;
-            if (!Same(S(rev, "RevisionStatus"), "Draft")) return 2;
+            if (rev == null || IntegerOf(rev, "ACTTypeUID") != typeUid) return 1;
+            if (!Same(TextOf(rev, "RevisionStatus"), "Draft")) return 2;
             if (add)
             {
                 DataRow trg = Book(trgBook), src = Book(srcBook);
-                if (trg == null || src == null || Same(trgBook, srcBook) || I(src, "BookType") == 2) return 3;
+                if (trg == null || src == null || Same(trgBook, srcBook) || IntegerOf(src, "BookType") == 2) return 3;
                 DataRow map = Find("COAMap", coaMapUid);
-                if ((coaMapUid != 0 || !Same(S(trg, "COACode"), S(src, "COACode")))
-                    && (map == null || !Same(S(map, "SourceCOA"), S(src, "COACode")) || !Same(S(map, "TargetCOA"), S(trg, "COACode")))) return 3;
-                if (Find("ACTTypeBook", revUid, S(trg, "BookID"), S(src, "BookID")) != null) return 4;
-                AddCopy(T("ACTTypeBook"), null, new Dictionary<string, object> {
-                    { "ACTTypeUID", typeUid }, { "ACTRevisionUID", revUid }, { "TrgBook", S(trg, "BookID") }, { "SrcBook", S(src, "BookID") },
+                if ((coaMapUid != 0 || !Same(TextOf(trg, "COACode"), TextOf(src, "COACode")))
+                    && (map == null || !Same(TextOf(map, "SourceCOA"), TextOf(src, "COACode")) || !Same(TextOf(map, "TargetCOA"), TextOf(trg, "COACode")))) return 3;
+                if (Find("ACTTypeBook", revUid, TextOf(trg, "BookID"), TextOf(src, "BookID")) != null) return 4;
+                AddCopy(Table("ACTTypeBook"), null, new Dictionary<string, object> {
+                    { "ACTTypeUID", typeUid }, { "ACTRevisionUID", revUid }, { "TrgBook", TextOf(trg, "BookID") }, { "SrcBook", TextOf(src, "BookID") },
                     { "COAMapUID", coaMapUid }, { "TranCurr", tranCurr } });
             }
             else
             {
-                var rows = Where("ACTTypeBook", "TrgBook", trgBook).Where(m => I(m, "ACTRevisionUID") == revUid).ToList();
+                var rows = Where("ACTTypeBook", "TrgBook", trgBook).Where(m => IntegerOf(m, "ACTRevisionUID") == revUid).ToList();
                 if (rows.Count == 0) return 4;
                 foreach (DataRow m in rows) m.Delete();
             }
@@ -635,7 +631,7 @@ namespace Erp.BO
         {
             string[] reasons = { "book mapping changed", "unknown transaction type or revision", "revision is not a draft", "book or chart map not valid", "nothing to change" };
             string text = rejectReason >= 0 && rejectReason < reasons.Length ? reasons[rejectReason] : "rejected (" + rejectReason + ")";
-            AddCopy(T("ChgLog"), null, new Dictionary<string, object> {
+            AddCopy(Table("ChgLog"), null, new Dictionary<string, object> {
                 { "ACTTypeUID", typeUid }, { "ACTRevisionUID", revUid }, { "RejectReason", rejectReason }, { "LogText", text }, { "LogDate", DateTime.Now } });
             Db.AcceptChanges();
         }
@@ -644,14 +640,14 @@ namespace Erp.BO
         public string ACTTypesToReview(string bookID, string packageList)
         {
             var packages = new HashSet<string>((packageList ?? "").Split('~'), StringComparer.OrdinalIgnoreCase);
-            bool main = B(Book(bookID), "MainBook");
+            bool main = BooleanOf(Book(bookID), "MainBook");
             var lines = new List<string>();
-            foreach (DataRow rev in T("ACTRevision").Rows.Cast<DataRow>().OrderBy(r => I(r, "ACTRevisionUID")))
+            foreach (DataRow rev in Table("ACTRevision").Rows.Cast<DataRow>().OrderBy(r => IntegerOf(r, "ACTRevisionUID")))
             {
-                if (!packages.Contains(S(rev, "Package")) || Same(S(rev, "RevisionStatus"), "Obsolete")) continue;
-                bool posts = main || T("ACTTypeBook").Rows.Cast<DataRow>().Any(m => I(m, "ACTRevisionUID") == I(rev, "ACTRevisionUID") && Same(S(m, "TrgBook"), bookID));
+                if (!packages.Contains(TextOf(rev, "Package")) || Same(TextOf(rev, "RevisionStatus"), "Obsolete")) continue;
+                bool posts = main || Table("ACTTypeBook").Rows.Cast<DataRow>().Any(m => IntegerOf(m, "ACTRevisionUID") == IntegerOf(rev, "ACTRevisionUID") && Same(TextOf(m, "TrgBook"), bookID));
                 if (posts)
-                    lines.Add(string.Format("{0} / Revision {1} ({2})", S(Find("ACTType", I(rev, "ACTTypeUID")), "DisplayName"), S(rev, "RevisionCode"), S(rev, "RevisionStatus")));
+                    lines.Add(string.Format("{0} / Revision {1} ({2})", TextOf(Find("ACTType", IntegerOf(rev, "ACTTypeUID")), "DisplayName"), TextOf(rev, "RevisionCode"), TextOf(rev, "RevisionStatus")));
             }
             return string.Join("~", lines);
         }
@@ -662,18 +658,18 @@ namespace Erp.BO
             out string bookID, out string journalCode, out int journalNum, out int journalLine)
         {
             bookID = journalCode = ""; journalNum = journalLine = 0;
-            foreach (DataRow d in T("GLJrnDtl").Rows.Cast<DataRow>().OrderBy(r => S(r, "BookID")).ThenBy(r => I(r, "JournalNum")).ThenBy(r => I(r, "JournalLine")))
+            foreach (DataRow d in Table("GLJrnDtl").Rows.Cast<DataRow>().OrderBy(r => TextOf(r, "BookID")).ThenBy(r => IntegerOf(r, "JournalNum")).ThenBy(r => IntegerOf(r, "JournalLine")))
             {
-                if (!Same(S(Book(S(d, "BookID")), "FiscalCalendarID"), calID)) continue;
+                if (!Same(TextOf(Book(TextOf(d, "BookID")), "FiscalCalendarID"), calID)) continue;
                 bool match;
                 if (workMode == 2)
                 {
                     DateTime date = d.IsNull("JEDate") ? DateTime.MinValue : (DateTime)d["JEDate"];
                     match = (start == null || date >= start.Value.Date) && (end == null || date <= end.Value.Date);
                 }
-                else match = I(d, "FiscalYear") == year && Same(S(d, "FiscalYearSuffix"), suffix ?? "") && (workMode == 1 || I(d, "FiscalPeriod") == period);
+                else match = IntegerOf(d, "FiscalYear") == year && Same(TextOf(d, "FiscalYearSuffix"), suffix ?? "") && (workMode == 1 || IntegerOf(d, "FiscalPeriod") == period);
                 if (!match) continue;
-                bookID = S(d, "BookID"); journalCode = S(d, "JournalCode"); journalNum = I(d, "JournalNum"); journalLine = I(d, "JournalLine");
+                bookID = TextOf(d, "BookID"); journalCode = TextOf(d, "JournalCode"); journalNum = IntegerOf(d, "JournalNum"); journalLine = IntegerOf(d, "JournalLine");
                 return 1;
             }
             return 0;

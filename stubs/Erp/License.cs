@@ -4,7 +4,5 @@ namespace Erp.License
     public enum ErpLicensableModules
     {
         MultiCurrencyManagement,
-        AdvancedFinancialReporting,
-        MultiSiteManagement,
     }
 }

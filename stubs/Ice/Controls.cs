@@ -138,10 +138,8 @@ namespace Ice.Lib.Framework
         public string[] EpiFiltersAppend { get; set; }
         public string[] EpiFiltersParams { get; set; }
         public bool RetrieveOnActivate { get; set; }
-        public Infragistics.Win.DefaultableBoolean AllowNull { get; set; }
         public OverrideZeroValueSettings OverrideZeroValue { get; set; }
         public AutoWidthOptions AutoWidthOption { get; set; }
-        public Infragistics.Win.Appearance Appearance { get; set; }
         public EpiTransaction EpiTransaction { get; set; }
 
         public bool IsEpiReadOnly

@@ -101,7 +101,7 @@ namespace Ice.Lib.Searches
 
     public enum DataSetMode { RowsDataSet, ListDataSet }
 
-    public enum SelectMode { Single, Multi }
+    public enum SelectMode { Single }
 
     public class NamedSearch
     {

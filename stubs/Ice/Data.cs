@@ -80,7 +80,6 @@ namespace Ice.Lib.Framework
     {
         public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType type)
         {
-            this.Sender = sender;
             this.Row = row;
             this.NotifyType = type;
             this.Column = -1;
@@ -88,7 +87,6 @@ namespace Ice.Lib.Framework
 
         public EpiNotifyArgs(object sender, int row, int column)
         {
-            this.Sender = sender;
             this.Row = row;
             this.Column = column;
             this.NotifyType = EpiTransaction.NotifyType.ColumnChange;
@@ -96,13 +94,11 @@ namespace Ice.Lib.Framework
 
         public EpiNotifyArgs(object sender, bool forceRefresh, int row, int type)
         {
-            this.Sender = sender;
             this.Row = row;
             this.NotifyType = (EpiTransaction.NotifyType)type;
             this.Column = -1;
         }
 
-        public object Sender { get; private set; }
         public int Row { get; private set; }
         public int Column { get; private set; }
         public EpiTransaction.NotifyType NotifyType { get; private set; }
@@ -299,7 +295,6 @@ namespace Ice.Lib.Framework
         public EpiBaseAdapter PrimaryAdapter { get; internal set; }
         public EpiBaseForm EpiBaseForm { get; internal set; }
         public Infragistics.Win.UltraWinStatusBar.UltraStatusPanel StatusPanel { get; set; }
-        public TransactionEvent CurrentEvent { get; private set; }
         /// <summary>True when the user answered No to saving the pending changes: they are to be dropped.</summary>
         public bool DialogReject { get; private set; }
         internal bool Loaded;
@@ -335,9 +330,9 @@ namespace Ice.Lib.Framework
                 view.Notify(new EpiNotifyArgs(this, view.Row, NotifyType.Initialize));
         }
 
+        /// <summary>Nothing here reads the current event: not stored.</summary>
         public void SetCurrentEvent(TransactionEvent transactionEvent)
         {
-            this.CurrentEvent = transactionEvent;
         }
 
         public void RegisterContextHandler(string binding, string text, ContextClicked handler, string group)
@@ -545,14 +540,12 @@ namespace Ice.Lib.ExtendedProps
 
     public class RowRuleDelegateArgs : EventArgs
     {
-        public RowRuleDelegateArgs(EpiDataView view, object arg)
+        public RowRuleDelegateArgs(EpiDataView view)
         {
             this.View = view;
-            this.Arg = arg;
         }
 
         public EpiDataView View { get; private set; }
-        public object Arg { get; private set; }
     }
 
     public delegate bool RowRuleConditionDelegate2(RowRuleDelegateArgs args);
@@ -564,7 +557,6 @@ namespace Ice.Lib.ExtendedProps
         private readonly RuleCondition condition;
         private readonly object value;
         private readonly RowRuleConditionDelegate2 conditionDelegate;
-        private readonly object delegateArg;
         internal readonly List<RuleAction> Actions = new List<RuleAction>();
 
         public RowRule(string column, RuleCondition condition, object value)
@@ -578,7 +570,6 @@ namespace Ice.Lib.ExtendedProps
         {
             this.column = column;
             this.conditionDelegate = conditionDelegate;
-            this.delegateArg = arg;
         }
 
         internal EpiDataView View { get; set; }
@@ -593,7 +584,7 @@ namespace Ice.Lib.ExtendedProps
             if (this.View == null || !this.View.HasRow)
                 return false;
             if (this.conditionDelegate != null)
-                return this.conditionDelegate(new RowRuleDelegateArgs(this.View, this.delegateArg));
+                return this.conditionDelegate(new RowRuleDelegateArgs(this.View));
             DataRowView row = this.View.dataView[this.View.Row];
             if (!row.DataView.Table.Columns.Contains(this.column))
                 return false;

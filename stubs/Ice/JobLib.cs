@@ -16,7 +16,7 @@ namespace Ice.Lib.Framework.JobLib
     using System.Drawing;
     using System.Windows.Forms;
 
-    public enum NodeType { Root, Child }
+    public enum NodeType { Root }
 
     public class MethodTreeBinding
     {
@@ -81,7 +81,6 @@ namespace Ice.Lib.Framework.JobLib
         public class NodeChangingArgs : CancelEventArgs
         {
             public JobTreeNode CurrentNode { get; set; }
-            public JobTreeNode NewNode { get; set; }
         }
 
         public class NodeChangedArgs : EventArgs
@@ -195,7 +194,7 @@ namespace Ice.Lib.Framework.JobLib
             base.OnBeforeSelect(e);
             if (this.building || this.NodeChanging == null)
                 return;
-            NodeChangingArgs args = new NodeChangingArgs { CurrentNode = this.SelectedNode as JobTreeNode, NewNode = e.Node as JobTreeNode };
+            NodeChangingArgs args = new NodeChangingArgs { CurrentNode = this.SelectedNode as JobTreeNode };
             this.picking = true;
             this.NodeChanging(this, args);
             e.Cancel = args.Cancel;

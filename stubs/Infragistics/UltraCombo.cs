@@ -49,7 +49,7 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean AllowNull { get; set; }
         public Appearance Appearance { get; set; }
 
-        public object DataSource { get => dataSource; set { dataSource = value; Rebind(); OnDataSourceChanged(EventArgs.Empty); } }
+        public object DataSource { get => dataSource; set { dataSource = value; Rebind(); } }
 
         public string DataMember { get => dataMember; set { dataMember = value; Rebind(); } }
 
@@ -89,12 +89,10 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public event EventHandler ValueChanged;
-        public event EventHandler DataSourceChanged;
         /// <summary>Raised when the offered rows change (new data source, data changes, filters): grids using this combo as a ValueList refresh.</summary>
         internal event EventHandler ItemsChanged;
 
         protected virtual void OnValueChanged(EventArgs e) => ValueChanged?.Invoke(this, e);
-        protected virtual void OnDataSourceChanged(EventArgs e) => DataSourceChanged?.Invoke(this, e);
 
         public void BeginInit() => initializing = true;
 

@@ -116,7 +116,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             UltraGridBand band = DisplayLayout.Bands[0];
             if (view == null || DisplayLayout.Override.AllowAddNew == AllowAddNew.No || band.Override.AllowAddNew == AllowAddNew.No) return null;
-            var e = new BeforeRowInsertEventArgs(band, null);
+            var e = new BeforeRowInsertEventArgs();
             OnBeforeRowInsert(e);
             if (e.Cancel) return null;
             EndCellEdit();
@@ -138,7 +138,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (indexes.Count == 0 && activeIndex >= 0 && activeIndex < view.Count) indexes.Add(activeIndex);
             if (indexes.Count == 0) return;
             UltraGridRow[] rows = indexes.Select(i => RowFor(view[i])).ToArray();
-            var e = new BeforeRowsDeletedEventArgs(rows, true);
+            var e = new BeforeRowsDeletedEventArgs(rows);
             OnBeforeRowsDeleted(e);
             if (e.Cancel) return;
             if (grid.IsCurrentCellInEditMode) grid.CancelEdit();
@@ -290,7 +290,6 @@ namespace Infragistics.Win.UltraWinGrid
                     c.HeaderText = column.Header.Caption;
                     if (column.Width > 0) c.Width = column.Width;
                     c.ReadOnly = readOnlyGrid || column.CellActivation != Activation.AllowEdit || view.Table.Columns[c.Name].ReadOnly;
-                    c.DefaultCellStyle.Format = column.Format ?? "";
                 }
                 List<DataGridViewColumn> order = grid.Columns.Cast<DataGridViewColumn>()
                     .OrderBy(c => ((UltraGridColumn)c.Tag).Header.VisiblePosition).ThenBy(c => c.Index).ToList();
@@ -413,7 +412,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (view == null || rowIndex < 0 || rowIndex >= grid.Rows.Count) return;
             if (!(grid.Rows[rowIndex].DataBoundItem is DataRowView rv) || !rv.IsEdit) return;
             try { rv.EndEdit(); }
-            catch (Exception ex) { rv.CancelEdit(); OnCellDataError(new CellDataErrorEventArgs(true, ex)); }
+            catch (Exception ex) { rv.CancelEdit(); OnCellDataError(new CellDataErrorEventArgs(ex)); }
         }
 
         void OnGridDirtyStateChanged(object sender, EventArgs e)
@@ -428,7 +427,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             e.ThrowException = false;
             if ((e.Context & (DataGridViewDataErrorContexts.Commit | DataGridViewDataErrorContexts.Parsing)) == 0) return;
-            var args = new CellDataErrorEventArgs(false, e.Exception);
+            var args = new CellDataErrorEventArgs(e.Exception);
             OnCellDataError(args);
             e.Cancel = args.StayInEditMode;
             if (args.StayInEditMode) return;

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinDock
 {
-    public enum DockedLocation { Floating, DockedLeft, DockedRight, DockedTop, DockedBottom }
-    public enum ChildPaneStyle { Default, HorizontalSplit, VerticalSplit, TabGroup, SlidingGroup }
+    public enum DockedLocation { Floating, DockedLeft, DockedRight, DockedBottom }
+    public enum ChildPaneStyle { Default, VerticalSplit, TabGroup }
     public enum DockAreaLayoutStyle { FillContainer, VisualStudio2005 }
 
     public delegate void ControlPaneEventHandler(object sender, ControlPaneEventArgs e);
@@ -26,7 +26,6 @@ namespace Infragistics.Win.UltraWinDock
         internal DockableGroupPane ParentPane;
         string key, text;
 
-        public Guid Id { get; protected set; } = Guid.NewGuid();
         public virtual string Key { get => key ?? ""; set => key = value; }
         public virtual string Text { get => text ?? ""; set => text = value; }
         public Size Size { get; set; }
@@ -42,9 +41,7 @@ namespace Infragistics.Win.UltraWinDock
     /// <summary>A pane showing one control.</summary>
     public class DockableControlPane : DockablePaneBase
     {
-        public DockableControlPane() { }
-
-        public DockableControlPane(Guid id, Guid floatingParentId, int floatingIndex, Guid dockedParentId, int dockedIndex) { Id = id; }
+        public DockableControlPane(Guid id, Guid floatingParentId, int floatingIndex, Guid dockedParentId, int dockedIndex) { }
 
         public Control Control { get; set; }
         public Rectangle OriginalControlBounds { get; set; }
@@ -58,8 +55,6 @@ namespace Infragistics.Win.UltraWinDock
             get => !string.IsNullOrEmpty(base.Text) ? base.Text : !string.IsNullOrEmpty(Control?.Text) ? Control.Text : Control?.Name ?? "";
             set => base.Text = value;
         }
-
-        public bool IsActive => Manager != null && Manager.ActivePane == this;
 
         /// <summary>Brings the pane's tab to the front and makes it the manager's ActivePane.</summary>
         public void Activate() => Manager?.Activate(this);
@@ -86,7 +81,7 @@ namespace Infragistics.Win.UltraWinDock
     public class DockAreaPane : DockableGroupPane
     {
         public DockAreaPane(DockedLocation location) { DockedLocation = location; }
-        public DockAreaPane(DockedLocation location, Guid id) : this(location) { Id = id; }
+        public DockAreaPane(DockedLocation location, Guid id) : this(location) { }
 
         public DockedLocation DockedLocation { get; set; }
         public Guid DockedBefore { get; set; }
@@ -98,8 +93,6 @@ namespace Infragistics.Win.UltraWinDock
         readonly DockableGroupPane owner;
 
         internal DockablePanesCollection(DockableGroupPane owner) { this.owner = owner; }
-
-        public DockablePaneBase this[string key] => List.FirstOrDefault(p => p.Key == key);
 
         public void Add(DockablePaneBase pane)
         {

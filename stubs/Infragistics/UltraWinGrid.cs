@@ -8,18 +8,18 @@ using System.Linq;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
-    public enum ColumnStyle { Default, Edit, CheckBox, DropDown, DropDownList, DropDownValidate, Date, Integer, Double, Currency }
+    public enum Activation { AllowEdit, NoEdit, Disabled }
+    public enum ColumnStyle { Default, DropDownList, DropDownValidate }
     public enum UltraComboStyle { DropDown, DropDownList }
-    public enum ViewStyle { SingleBand, MultiBand }
+    public enum ViewStyle { SingleBand }
     public enum ViewStyleBand { Vertical, Horizontal, OutlookGroupBy }
     public enum ScrollStyle { Deferred, Immediate }
     public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
-    public enum HeaderClickAction { Default, Select, SortSingle, SortMulti, ExternalSortSingle, ExternalSortMulti }
-    public enum CellClickAction { Default, Edit, RowSelect, CellSelect, EditAndSelectText }
-    public enum AllowAddNew { Default, No, Yes, TemplateOnBottom, TemplateOnTop, FixedAddRowOnTop, FixedAddRowOnBottom }
-    public enum UpdateMode { OnCellChange, OnCellChangeOrLostFocus, OnRowChange, OnRowChangeOrLostFocus, OnUpdate, OnUpdateOrLostFocus }
-    public enum AutoFitStyle { None, ResizeAllColumns, ExtendLastColumn }
+    public enum HeaderClickAction { Default, SortSingle, SortMulti }
+    public enum CellClickAction { Default, CellSelect, EditAndSelectText }
+    public enum AllowAddNew { Default, No }
+    public enum UpdateMode { OnCellChange, OnCellChangeOrLostFocus, OnUpdate }
+    public enum AutoFitStyle { None, ExtendLastColumn }
     public enum FilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, StartsWith, Contains }
 
     /// <summary>Implemented by the controls that own a layout (UltraGrid, UltraCombo): told when the layout changes.</summary>
@@ -102,8 +102,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public UltraGridBand this[string key] => List.FirstOrDefault(b => string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase));
-
         public void Add(UltraGridBand band)
         {
             band.Layout = layout;
@@ -140,8 +138,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Exists(string key) => Find(key) != null;
 
-        public UltraGridColumn Add(string key) => Add(new UltraGridColumn(key));
-
         public UltraGridColumn Add(UltraGridColumn column)
         {
             UltraGridColumn made = Find(column.Key);
@@ -156,7 +152,6 @@ namespace Infragistics.Win.UltraWinGrid
         {
             foreach (object o in columns)
                 if (o is UltraGridColumn c) Add(c);
-                else if (o is string s) Add(s);
         }
 
         /// <summary>True when the designer (or code) listed columns, as opposed to columns made for a data column.</summary>
@@ -201,7 +196,6 @@ namespace Infragistics.Win.UltraWinGrid
         Activation cellActivation;
         ColumnStyle style;
         int width;
-        string format;
 
         public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader(this); }
 
@@ -220,7 +214,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public int Width { get => width; set { width = value; Changed(LayoutChange.Settings); } }
-        public string Format { get => format; set { format = value; Changed(LayoutChange.Settings); } }
 
         /// <summary>AllowEdit lets the user edit the cells; anything else makes them read-only.</summary>
         public Activation CellActivation { get => cellActivation; set { cellActivation = value; Changed(LayoutChange.Settings); } }
@@ -318,7 +311,7 @@ namespace Infragistics.Win.UltraWinGrid
         readonly UltraGrid grid;
         Activation activation;
 
-        internal UltraGridRow(UltraGrid grid, DataRowView rowView) { this.grid = grid; ListObject = rowView; Cells = new CellsCollection(this); }
+        internal UltraGridRow(UltraGrid grid, DataRowView rowView) { this.grid = grid; ListObject = rowView; }
 
         /// <summary>The DataRowView of the row.</summary>
         public object ListObject { get; private set; }
@@ -337,37 +330,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public CellsCollection Cells { get; }
-
         /// <summary>AllowEdit lets the user edit the row's cells; anything else makes the row read-only.</summary>
         public Activation Activation { get => activation; set { activation = value; grid?.RowActivationChanged(this); } }
-    }
-
-    public class CellsCollection
-    {
-        readonly UltraGridRow row;
-        internal CellsCollection(UltraGridRow row) { this.row = row; }
-
-        public UltraGridCell this[string key] => new UltraGridCell(row, key);
-    }
-
-    public class UltraGridCell
-    {
-        readonly string key;
-        internal UltraGridCell(UltraGridRow row, string key) { Row = row; this.key = key; }
-
-        public UltraGridRow Row { get; }
-
-        public object Value
-        {
-            get => ((DataRowView)Row.ListObject)[key];
-            set
-            {
-                var rv = (DataRowView)Row.ListObject;
-                rv[key] = value ?? DBNull.Value;
-                if (rv.IsEdit) rv.EndEdit();
-            }
-        }
     }
 
     public class RowsCollection : IEnumerable<UltraGridRow>
@@ -390,32 +354,24 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BeforeRowInsertEventArgs : CancelEventArgs
     {
-        public BeforeRowInsertEventArgs(UltraGridBand band, UltraGridRow parentRow) { Band = band; ParentRow = parentRow; }
-
-        public UltraGridBand Band { get; }
-        public UltraGridRow ParentRow { get; }
     }
 
     public class BeforeRowsDeletedEventArgs : CancelEventArgs
     {
-        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows, bool displayPromptMsg) { Rows = rows; DisplayPromptMsg = displayPromptMsg; }
+        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows) { Rows = rows; }
 
         public UltraGridRow[] Rows { get; }
-        /// <summary>Stored only: no prompt is ever shown.</summary>
-        public bool DisplayPromptMsg { get; set; }
     }
 
     public class CellDataErrorEventArgs : EventArgs
     {
-        public CellDataErrorEventArgs(bool forceExit, Exception exception) { ForceExit = forceExit; Exception = exception; }
+        public CellDataErrorEventArgs(Exception exception) { Exception = exception; }
 
-        public bool ForceExit { get; }
         /// <summary>The exception thrown while storing the value.</summary>
         public Exception Exception { get; }
         /// <summary>True keeps the cell in edit mode with the rejected text; false (default) restores the old value.</summary>
         public bool StayInEditMode { get; set; }
         /// <summary>Stored only: no error dialog is ever shown.</summary>
         public bool RaiseErrorEvent { get; set; } = true;
-        public bool RestoreOriginalValue { get; set; } = true;
     }
 }

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinStatusBar
 {
-    public enum PanelSizingMode { Fixed, Automatic, Spring, Adjustable }
-    public enum PanelStyle { Text, Date, Time, Progress, ControlContainer }
+    public enum PanelSizingMode { Fixed, Automatic, Spring }
+    public enum PanelStyle { Text, Date, Time }
 
     /// <summary>A panel of the status bar: its Text shows in a label (Date / Time panels show the current date / time).</summary>
     public class UltraStatusPanel
@@ -16,24 +16,17 @@ namespace Infragistics.Win.UltraWinStatusBar
         internal readonly ToolStripStatusLabel Label = new ToolStripStatusLabel { TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
         PanelSizingMode sizingMode;
         PanelStyle style;
-        int width;
 
         public string Key { get => Label.Name; set => Label.Name = value; }
         public string Text { get => Label.Text; set => Label.Text = value; }
-        public string ToolTipText { get => Label.ToolTipText; set => Label.ToolTipText = value; }
-        public bool Visible { get => Label.Available; set => Label.Available = value; }
 
         public PanelSizingMode SizingMode { get => sizingMode; set { sizingMode = value; Apply(); } }
 
         public PanelStyle Style { get => style; set { style = value; Tick(); } }
 
-        public int Width { get => Label.Width; set { width = value; Apply(); } }
-
         void Apply()
         {
             Label.Spring = sizingMode == PanelSizingMode.Spring;
-            Label.AutoSize = sizingMode != PanelSizingMode.Fixed && sizingMode != PanelSizingMode.Adjustable || width <= 0;
-            if (!Label.AutoSize) Label.Width = width;
             Label.BorderSides = ToolStripStatusLabelBorderSides.Left;
         }
 
@@ -51,7 +44,6 @@ namespace Infragistics.Win.UltraWinStatusBar
         internal PanelsCollection(StatusStrip strip) { this.strip = strip; }
 
         public UltraStatusPanel this[string key] => List.FirstOrDefault(p => p.Key == key) ?? throw new KeyNotFoundException("No panel with key '" + key + "'.");
-        public bool Exists(string key) => List.Any(p => p.Key == key);
 
         public UltraStatusPanel Add(UltraStatusPanel panel)
         {
@@ -59,8 +51,6 @@ namespace Infragistics.Win.UltraWinStatusBar
             strip.Items.Add(panel.Label);
             return panel;
         }
-
-        public UltraStatusPanel Add(string key) => Add(new UltraStatusPanel { Key = key });
 
         public void AddRange(UltraStatusPanel[] panels)
         {

@@ -8,10 +8,10 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-    public enum DropDownArrowStyle { Default, None, Standard, Segmented }
-    public enum StateButtonMenuDisplayStyle { DisplayCheckmark, DisplayToolImage }
-    public enum ToolDisplayStyle { Default, DefaultForToolType, ImageOnlyOnToolbars, ImageAndText, TextOnlyAlways, TextOnlyInMenus }
-    public enum DockedPosition { Top, Bottom, Left, Right, Floating }
+    public enum DropDownArrowStyle { Default, None, Segmented }
+    public enum StateButtonMenuDisplayStyle { DisplayCheckmark }
+    public enum ToolDisplayStyle { Default, ImageOnlyOnToolbars }
+    public enum DockedPosition { Top, Bottom, Left, Right }
 
     public delegate void ToolClickEventHandler(object sender, ToolClickEventArgs e);
 
@@ -30,12 +30,11 @@ namespace Infragistics.Win.UltraWinToolbars
     /// <summary>Properties shared by every place a tool key is shown; changes update every item at once.</summary>
     public class SharedProps
     {
-        string caption, toolTipText;
+        string caption;
         bool enabled = true, visible = true;
         Shortcut shortcut;
 
         public string Caption { get => caption; set { caption = value; OnChanged(); } }
-        public string ToolTipText { get => toolTipText; set { toolTipText = value; OnChanged(); } }
         public bool Enabled { get => enabled; set { if (enabled != value) { enabled = value; OnChanged(); } } }
         public bool Visible { get => visible; set { if (visible != value) { visible = value; OnChanged(); } } }
         public Shortcut Shortcut { get => shortcut; set { shortcut = value; OnChanged(); } }
@@ -84,7 +83,6 @@ namespace Infragistics.Win.UltraWinToolbars
         bool isChecked;
 
         public StateButtonTool(string key, string optionSetKey) : base(key) { OptionSetKey = optionSetKey; }
-        public StateButtonTool(string key) : this(key, "") { }
 
         public string OptionSetKey { get; }
         public StateButtonMenuDisplayStyle MenuDisplayStyle { get; set; }
@@ -132,8 +130,7 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         public ControlContainerTool(string key) : base(key) { }
         public string ControlName { get; set; }
-        public Control Control { get; set; }
-        internal override ToolBase NewInstance() => new ControlContainerTool(Key) { ControlName = ControlName, Control = Control };
+        internal override ToolBase NewInstance() => new ControlContainerTool(Key) { ControlName = ControlName };
     }
 
     public class ToolsCollection : ObjectsCollection<ToolBase>
@@ -174,8 +171,6 @@ namespace Infragistics.Win.UltraWinToolbars
             return Add(root?.NewInstance() ?? new ButtonTool(key));
         }
 
-        public void Remove(ToolBase tool) => List.Remove(tool);
-
         internal ToolBase Find(string key) => List.FirstOrDefault(t => t.Key == key);
     }
 
@@ -191,8 +186,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public string Key { get; }
         public string Text { get; set; }
-        /// <summary>Shown as a MenuStrip. When no toolbar is flagged, the first toolbar holding only popup menus is the menu bar.</summary>
-        public bool IsMainMenuBar { get; set; }
         bool visible = true;
         public bool Visible { get => visible; set { visible = value; Manager?.ToolbarChanged(this); } }
 
@@ -209,9 +202,6 @@ namespace Infragistics.Win.UltraWinToolbars
         readonly UltraToolbarsManager manager;
 
         internal ToolbarsCollection(UltraToolbarsManager manager) { this.manager = manager; }
-
-        public UltraToolbar this[string key] => List.FirstOrDefault(t => t.Key == key) ?? throw new KeyNotFoundException("No toolbar with key '" + key + "'.");
-        public bool Exists(string key) => List.Any(t => t.Key == key);
 
         public void Add(UltraToolbar toolbar)
         {
@@ -249,7 +239,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
     /// <summary>
     /// Builds its toolbars as real controls at the top of DockWithinContainer (at EndInit, or when the container's handle is created):
-    /// a MenuStrip for the main menu bar and a ToolStrip for each other toolbar. Each item's Name is its tool key.
+    /// a MenuStrip for the main menu bar (the first toolbar holding only popup menus) and a ToolStrip for each other toolbar. Each item's Name is its tool key.
     /// </summary>
     public class UltraToolbarsManager : Component, ISupportInitialize
     {
@@ -273,9 +263,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public Type DockWithinContainerBaseType { get; set; }
         public int DesignerFlags { get; set; }
         public int ShowFullMenusDelay { get; set; }
-        /// <summary>Resolves Appearance.Image indexes.</summary>
-        public ImageList ImageListSmall { get; set; }
-        public ImageList ImageListLarge { get; set; }
 
         public Control DockWithinContainer
         {
@@ -293,9 +280,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public event ToolClickEventHandler ToolClick;
 
         protected virtual void OnToolClick(ToolClickEventArgs e) => ToolClick?.Invoke(this, e);
-
-        /// <summary>Raises ToolClick for the root tool <paramref name="key"/> if it is enabled.</summary>
-        public void PerformToolClick(string key) => Click(Tools[key]);
 
         public void BeginInit() => initializing = true;
 
@@ -315,8 +299,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (built || initializing || container == null) return;
             built = true;
             List<UltraToolbar> ordered = Toolbars.OrderBy(t => t.DockedRow).ThenBy(t => t.DockedColumn).ToList();
-            mainMenuBar = ordered.FirstOrDefault(t => t.IsMainMenuBar)
-                ?? ordered.FirstOrDefault(t => t.Tools.Count > 0 && t.Tools.All(x => x.Root is PopupMenuTool));
+            mainMenuBar = ordered.FirstOrDefault(t => t.Tools.Count > 0 && t.Tools.All(x => x.Root is PopupMenuTool));
             host = container.Controls.OfType<UltraToolbarsDockArea>()
                 .FirstOrDefault(a => a.ToolbarsManager == this && a.DockedPosition == DockedPosition.Top);
             if (host == null)
@@ -392,7 +375,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     item = dropDown;
                     break;
                 case ControlContainerTool host:
-                    Control control = host.Control ?? (string.IsNullOrEmpty(host.ControlName) ? null : container.Controls.Find(host.ControlName, true).FirstOrDefault());
+                    Control control = string.IsNullOrEmpty(host.ControlName) ? null : container.Controls.Find(host.ControlName, true).FirstOrDefault();
                     if (control == null) return null;
                     Size size = control.Width > 1 ? control.Size : new Size(200, 22);
                     control.Visible = true;
@@ -425,7 +408,7 @@ namespace Infragistics.Win.UltraWinToolbars
             item.Available = props.Visible;
             if (item is ToolStripControlHost) return;
             item.Text = string.IsNullOrEmpty(props.Caption) ? root.Key : props.Caption;
-            item.ToolTipText = props.ToolTipText ?? item.Text.Replace("&", "");
+            item.ToolTipText = item.Text.Replace("&", "");
             item.Image = ImageOf(props) ?? (props.DisplayStyle == ToolDisplayStyle.ImageOnlyOnToolbars && !(item is ToolStripMenuItem) ? BlankImage : null);
             if (!(item is ToolStripMenuItem)) item.DisplayStyle = item.Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
             if (item is ToolStripMenuItem menuItem)
@@ -439,12 +422,6 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>Stands in for the missing art of an image-only tool: the toolbar shows a blank button, never the tool's key.</summary>
         static readonly Image BlankImage = new Bitmap(16, 16);
 
-        Image ImageOf(SharedProps props)
-        {
-            object image = props.AppearancesSmall.Appearance?.Image ?? props.AppearancesLarge.Appearance?.Image;
-            if (image is Image picture) return picture;
-            ImageList list = ImageListSmall ?? ImageListLarge;
-            return image is int index && list != null && index >= 0 && index < list.Images.Count ? list.Images[index] : null;
-        }
+        static Image ImageOf(SharedProps props) => (props.AppearancesSmall.Appearance?.Image ?? props.AppearancesLarge.Appearance?.Image) as Image;
     }
 }

@@ -11,30 +11,24 @@ namespace Infragistics.Win
 {
     public enum DefaultableBoolean { Default, True, False }
 
-    public enum AutoCompleteMode { Default, None, Append, Suggest, SuggestAppend }
+    public enum AutoCompleteMode { Default, None, Append, Suggest }
 
-    public enum UIElementBorderStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised, InsetSoft, RaisedSoft, Rounded1, Rounded4, TwoColor, WindowsVista }
+    public enum UIElementBorderStyle { Default, None, Dotted, Solid, Rounded1 }
 
-    public enum GradientStyle { Default, None, Vertical, Horizontal, BackwardDiagonal, ForwardDiagonal, Elliptical, Rectangular, Circular, VerticalBump, HorizontalBump }
+    public enum GradientStyle { Default, Vertical, Horizontal, VerticalBump }
 
-    public enum GradientAlignment { Default, Element, Form, Container, Client }
+    public enum GradientAlignment { Default, Element }
 
-    public enum HeaderStyle { Default, Standard, WindowsXPCommand, XPThemed, WindowsVista }
+    public enum HeaderStyle { Default, WindowsXPCommand }
 
-    public enum TextTrimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum TextTrimming { Default, EllipsisCharacter }
 
-    /// <summary>Font settings of an <see cref="Appearance"/>; only stored.</summary>
+    /// <summary>Font settings of an <see cref="Appearance"/>: the designer only applies resources to it.</summary>
     public class FontData
     {
-        public string Name { get; set; }
-        public float SizeInPoints { get; set; }
-        public DefaultableBoolean Bold { get; set; }
-        public DefaultableBoolean Italic { get; set; }
-        public DefaultableBoolean Underline { get; set; }
-        public DefaultableBoolean Strikeout { get; set; }
     }
 
-    /// <summary>Look of an element. Stored; Image (an Image or an image-list index) is used by the toolbars.</summary>
+    /// <summary>Look of an element. Stored; Image, when an Image, is used by the toolbars.</summary>
     public class Appearance
     {
         public Color BackColor { get; set; }
