@@ -230,7 +230,7 @@ namespace GLBookEntry.Tests
                 screen.Press(link, "btnUpdate");
                 Assert.Contains(screen.Shown, t => t.Contains("9999"));
                 screen.Click("UndoTool");
-                screen.Click("NewTool");
+                screen.Click("NewMenuTool");
                 screen.Click("RefreshTool");
                 Assert.Contains(screen.Shown, t => t.Contains("not found"));
             }
