@@ -326,13 +326,20 @@ namespace Ice.Lib.Framework
             }
         }
 
+        /// <summary>The transaction's view of that name (the last one added under it), or null.</summary>
+        private EpiDataView ViewNamed(string viewName)
+        {
+            EpiDataView view = null;
+            foreach (EpiDataView candidate in this.trans.EpiDataViews)
+                if (candidate.ViewName == viewName)
+                    view = candidate;
+            return view;
+        }
+
         private void BindControl(Control control, string binding)
         {
             string[] parts = binding.Split('.');
-            EpiDataView view = null;
-            foreach (EpiDataView candidate in this.trans.EpiDataViews)
-                if (candidate.ViewName == parts[0])
-                    view = candidate;
+            EpiDataView view = this.ViewNamed(parts[0]);
             if (view == null)
                 return;
             Bound b = new Bound { Control = control, View = view, Column = parts.Length > 1 ? parts[1] : null, Binding = binding };
@@ -451,10 +458,8 @@ namespace Ice.Lib.Framework
         private string AccountDescription(EpiGLAccountEditor editor)
         {
             string[] coaBinding = editor.EpiCOACodeColumn.Split('.');
-            string coa = "";
-            foreach (EpiDataView view in this.trans.EpiDataViews)
-                if (view.ViewName == coaBinding[0] && view.HasRow)
-                    coa = view.dataView[view.Row][coaBinding[1]].ToString();
+            EpiDataView view = this.ViewNamed(coaBinding[0]);
+            string coa = view != null && view.HasRow ? view.dataView[view.Row][coaBinding[1]].ToString() : "";
             using (EpiBaseAdapter accounts = ProcessCaller.CreateAdapter(this.trans, "GLAcctDispAdapter"))
             {
                 DataTable table = accounts.SearchTable(new Ice.Lib.Searches.SearchOptions(Ice.Lib.Searches.SearchMode.AutoSearch));
