@@ -77,6 +77,9 @@ namespace GLBookEntry.Tests
                 reval.cboRTCredit.Value = "NOPE";
                 Assert.Equal("BUY", screen.Trans.view.dataView[screen.Trans.view.Row]["CreditRateType"]);
                 Assert.False(reval.glAcctGain.Enabled);
+                screen.Type(detail.txtDescription, "Group Book", false);
+                screen.Click("SaveTool");
+                Assert.Equal("Group Book", screen.Stored("GLBook", "BookID = 'GROUP'")["Description"]);
             }
         }
 
@@ -188,6 +191,8 @@ namespace GLBookEntry.Tests
             {
                 Erp.UI.App.GLBookEntry.BookDetailPanel link = screen.Main.postingDockPanel1.bookDockPanel1.bookdetailPanel1;
                 Ice.Lib.Framework.EpiDataView links = screen.Trans.mapBookView;
+                Ice.Lib.Framework.EpiUltraCombo map = Screen.Get<Ice.Lib.Framework.EpiUltraCombo>(link, "cboMap");
+                Assert.Equal(new[] { 1, 2 }, ((DataTable)map.DataSource).Rows.Cast<DataRow>().Select(r => (int)r["COAMapUID"]));
                 screen.Type(screen.Main.detailPanel1.txtKeyField, "MAIN");
                 screen.Click("EpiAddNewNEWLINK");
                 screen.Sheet(link.cboBook);
@@ -195,9 +200,9 @@ namespace GLBookEntry.Tests
                 link.cboBook.Value = "GROUP";
                 Assert.Equal("GROUP", links.dataView[links.Row]["SrcBookCOA"]);
                 Assert.Equal(4, Get<Ice.Lib.Framework.EpiDataView>(screen.Trans, "mapACTTypeView").dataView.Count);
-                Screen.Get<Ice.Lib.Framework.EpiUltraCombo>(link, "cboMap").Value = 3;
+                screen.Pick(map, "Group to Main chart");
                 screen.Click("SaveTool");
-                Assert.NotNull(screen.Stored("MapBook", "TrgBook = 'MAIN' AND SrcBook = 'GROUP'"));
+                Assert.Equal(3, screen.Stored("MapBook", "TrgBook = 'MAIN' AND SrcBook = 'GROUP'")["COAMapUID"]);
                 Assert.Equal("MAIN", screen.Trans.KeyField);
                 screen.Click("EpiAddNewNEWLINK");
                 link.cboBook.Value = "GROUP";

@@ -52,6 +52,11 @@ namespace GLBookEntry.Tests
                 screen.Click("SaveTool");
                 Assert.Equal("3000|00|00", screen.Stored("GLBook", "BookID = 'MAIN'")["REAccount"]);
                 screen.Click("UndoTool");
+                screen.Edit(re.grdAltList, 0, "TgtAccount", "3000|30|00");
+                Assert.False(screen.Adapter.GLBookData.HasChanges());
+                screen.Type(screen.Main.detailPanel1.txtDescription, "Main Book 2");
+                screen.Click("SaveTool");
+                Assert.Equal("Main Book 2", screen.Stored("GLBook", "BookID = 'MAIN'")["Description"]);
                 Ice.Lib.Searches.SearchPicker.TestPick = rows => Enumerable.Range(0, rows.Count).First(i => rows[i]["GLAccount"].ToString() == "3100|00|00");
                 screen.Press(screen.Main.revaluationPanel1, "btnAcctGain");
                 Assert.Contains(screen.Shown, t => t.Contains("3100"));

@@ -104,14 +104,23 @@ namespace GLBookEntry.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Types a value into a field and leaves it, so that it validates.</summary>
-        public void Type(TextBox field, string text)
+        /// <summary>Types a value into a field and leaves it, so that it validates, or stays in it.</summary>
+        public void Type(TextBox field, string text, bool leave = true)
         {
             this.Sheet(field);
             field.Focus();
             field.Text = text;
             field.Modified = true;
-            this.Form.SelectNextControl(field, true, true, true, true);
+            if (leave)
+                this.Form.SelectNextControl(field, true, true, true, true);
+            Application.DoEvents();
+        }
+
+        /// <summary>Drops a combo down and picks the row shown with that text.</summary>
+        public void Pick(Infragistics.Win.UltraWinGrid.UltraCombo combo, string text)
+        {
+            typeof(Infragistics.Win.UltraWinGrid.UltraCombo).GetMethod("OnBeforeDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, null);
+            combo.Text = text;
             Application.DoEvents();
         }
 

@@ -4,12 +4,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Erp.BO;
 
 namespace Erp.UI.Controls.Combos
 {
-    /// <summary>Common part: a copy of a server table, narrowed by EpiFiltersAppend and constant EpiFiltersParams
-    /// ("NameColumn = value"); filters on values of other views ("?[...]") are not applied.</summary>
+    /// <summary>Common part: a copy of a server table, narrowed by EpiFiltersAppend and EpiFiltersParams ("NameColumn = value" or
+    /// "NameCol=?[Column]", that column of the current row of the view the combo is bound to).</summary>
     public abstract class ErpListCombo : Ice.Lib.Framework.EpiUltraCombo
     {
         private readonly string tableName;
@@ -34,12 +35,26 @@ namespace Erp.UI.Controls.Combos
                 string[] parts = (p ?? "").Split('=');
                 if (parts.Length != 2) continue;
                 string name = parts[0].Trim(), value = parts[1].Trim();
-                if (name.EndsWith("Column")) name = name.Substring(0, name.Length - 6);
-                if (!value.StartsWith("?") && table.Columns.Contains(name)) filters.Add(string.Format("{0} = '{1}'", name, value.Replace("'", "''")));
+                name = Regex.Replace(name, "Col(umn)?$", "");
+                if (value.StartsWith("?[")) value = BoundRowValue(value.Substring(2, value.Length - 3));
+                if (table.Columns.Contains(name)) filters.Add(string.Format("{0} = '{1}'", name, value.Replace("'", "''")));
             }
             if (filters.Count == 0) return table;
             try { return new DataView(table) { RowFilter = string.Join(" AND ", filters) }.ToTable(table.TableName); }
             catch (Exception) { return table; }
+        }
+
+        /// <summary>A list filtered on values of the bound row is read again before it drops down: they change with the row.</summary>
+        protected override void OnBeforeDropDown()
+        {
+            if (EpiFiltersParams != null && EpiFiltersParams.Any(p => p.Contains("?["))) RetrieveNow();
+        }
+
+        /// <summary>A column of the current row of the view named by EpiBinding; "" while it has no row.</summary>
+        private string BoundRowValue(string column)
+        {
+            Ice.Lib.Framework.EpiDataView view = EpiTransaction == null || EpiBinding == null ? null : EpiTransaction.ViewNamed(EpiBinding.Split('.')[0]);
+            return view != null && view.HasRow ? view.dataView[view.Row][column].ToString() : "";
         }
     }
 

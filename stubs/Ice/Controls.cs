@@ -326,20 +326,10 @@ namespace Ice.Lib.Framework
             }
         }
 
-        /// <summary>The transaction's view of that name (the last one added under it), or null.</summary>
-        private EpiDataView ViewNamed(string viewName)
-        {
-            EpiDataView view = null;
-            foreach (EpiDataView candidate in this.trans.EpiDataViews)
-                if (candidate.ViewName == viewName)
-                    view = candidate;
-            return view;
-        }
-
         private void BindControl(Control control, string binding)
         {
             string[] parts = binding.Split('.');
-            EpiDataView view = this.ViewNamed(parts[0]);
+            EpiDataView view = this.trans.ViewNamed(parts[0]);
             if (view == null)
                 return;
             Bound b = new Bound { Control = control, View = view, Column = parts.Length > 1 ? parts[1] : null, Binding = binding };
@@ -458,7 +448,7 @@ namespace Ice.Lib.Framework
         private string AccountDescription(EpiGLAccountEditor editor)
         {
             string[] coaBinding = editor.EpiCOACodeColumn.Split('.');
-            EpiDataView view = this.ViewNamed(coaBinding[0]);
+            EpiDataView view = this.trans.ViewNamed(coaBinding[0]);
             string coa = view != null && view.HasRow ? view.dataView[view.Row][coaBinding[1]].ToString() : "";
             using (EpiBaseAdapter accounts = ProcessCaller.CreateAdapter(this.trans, "GLAcctDispAdapter"))
             {

@@ -324,6 +324,16 @@ namespace Ice.Lib.Framework
             this.viewList.Add(view);
         }
 
+        /// <summary>The view of that name (the last one added under it), or null.</summary>
+        public EpiDataView ViewNamed(string viewName)
+        {
+            EpiDataView view = null;
+            foreach (EpiDataView candidate in this.viewList)
+                if (candidate.ViewName == viewName)
+                    view = candidate;
+            return view;
+        }
+
         public void NotifyAll()
         {
             foreach (EpiDataView view in this.viewList)

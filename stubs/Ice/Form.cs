@@ -6,6 +6,7 @@ namespace Ice.Lib.Framework
     using System;
     using System.ComponentModel;
     using System.Data;
+    using System.Reflection;
     using System.Windows.Forms;
     using Ice.Lib.Searches;
     using Infragistics.Win.UltraWinToolbars;
@@ -96,9 +97,14 @@ namespace Ice.Lib.Framework
             where.AddTool(key);
         }
 
-        /// <summary>Runs a tool's OnClick*; the Save tool saves without asking; an exception that escapes shows in the exception box.</summary>
+        /// <summary>
+        /// Validates the edit in the focused control first (a tool click takes no focus) and runs no tool where it is refused;
+        /// then runs the tool's OnClick*; the Save tool saves without asking; an exception that escapes shows in the exception box.
+        /// </summary>
         private void ToolClick(object sender, ToolClickEventArgs e)
         {
+            if (!this.ValidateFocusedControl())
+                return;
             try
             {
                 this.RunTool(e.Tool.Key);
@@ -109,6 +115,21 @@ namespace Ice.Lib.Framework
             }
             this.trans.SaveToolClicked = false;
             this.trans.RefreshControls();
+        }
+
+        /// <summary>Raises Validating and, where it isn't cancelled, Validated on the focused control, as leaving it does (Mono's Validate() doesn't reach into panels).</summary>
+        private bool ValidateFocusedControl()
+        {
+            Control focused = this.ActiveControl;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
+                focused = ((ContainerControl)focused).ActiveControl;
+            if (focused == null || !focused.CausesValidation)
+                return true;
+            CancelEventArgs e = new CancelEventArgs();
+            typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { e });
+            if (!e.Cancel)
+                typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { EventArgs.Empty });
+            return !e.Cancel;
         }
 
         private void RunTool(string key)

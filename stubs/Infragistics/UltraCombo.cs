@@ -37,6 +37,7 @@ namespace Infragistics.Win.UltraWinGrid
             box = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList, IntegralHeight = false };
             box.SelectedIndexChanged += OnBoxSelectedIndexChanged;
             box.KeyDown += (s, e) => OnKeyDown(e);
+            box.Enter += (s, e) => OnBeforeDropDown(); // before a click or key drops the list down
             Controls.Add(box);
             Size = new Size(120, box.PreferredHeight);
         }
@@ -93,6 +94,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal event EventHandler ItemsChanged;
 
         protected virtual void OnValueChanged(EventArgs e) => ValueChanged?.Invoke(this, e);
+
+        /// <summary>Called before the list can drop down: the combo is entered, or a grid cell that uses it as its ValueList starts editing.</summary>
+        protected internal virtual void OnBeforeDropDown() { }
 
         public void BeginInit() => initializing = true;
 

@@ -422,7 +422,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (grid.CommitEdit(DataGridViewDataErrorContexts.Commit)) CommitRow(cell.RowIndex);
         }
 
-        /// <summary>A value the data source refused: raise CellDataError and (unless asked to stay) restore the old value.</summary>
+        /// <summary>A value the data source refused: raise CellDataError and (unless asked to stay) restore the old value and end the row's edit unchanged.</summary>
         void OnGridDataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
@@ -433,6 +433,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (args.StayInEditMode) return;
             bool focused = grid.ContainsFocus;
             Try(() => grid.CancelEdit());
+            if (e.RowIndex >= 0 && e.RowIndex < grid.Rows.Count && grid.Rows[e.RowIndex].DataBoundItem is DataRowView rv && rv.IsEdit) rv.CancelEdit(); // the row keeps no change
             if (focused && !grid.ContainsFocus) grid.Focus();
         }
 
@@ -474,6 +475,7 @@ namespace Infragistics.Win.UltraWinGrid
 
             public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
             {
+                Combo.OnBeforeDropDown();
                 List<ComboItem> items = Combo.OfferedItems().ToList();
                 DataSource = items;
                 base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);

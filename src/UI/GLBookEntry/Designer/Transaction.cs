@@ -2167,7 +2167,8 @@ namespace Erp.UI.App.GLBookEntry
         /// <returns>true if account is valid, false if not</returns>
         public bool validGLAccount(string glAccount, bool reActFlag)
         {
-            DispREAccount = glAccount;
+            if (reActFlag)
+                DispREAccount = glAccount;
 
             bool isValid = true;
             string reAccDesc = "";
