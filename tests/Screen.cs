@@ -116,10 +116,10 @@ namespace GLBookEntry.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Drops a combo down and picks the row shown with that text.</summary>
+        /// <summary>Clicks into a combo, as before dropping it down, and picks the row shown with that text.</summary>
         public void Pick(Infragistics.Win.UltraWinGrid.UltraCombo combo, string text)
         {
-            typeof(Infragistics.Win.UltraWinGrid.UltraCombo).GetMethod("OnBeforeDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, null);
+            combo.Focus();
             combo.Text = text;
             Application.DoEvents();
         }
