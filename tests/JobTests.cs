@@ -127,6 +127,9 @@ namespace GLBookEntry.Tests
                 screen.Click("SaveTool");
                 Assert.Contains(Ice.Lib.Framework.EpiString.GetString("AskForUpdateGLBook"), screen.Shown);
                 Assert.Equal("3000|10|00", screen.Stored("GLBook", "BookID = 'MAIN'")["REAccount"]);
+                screen.Edit(re.grdAltList, 1, "TgtAccount", "3000|10|00", leave: false);
+                screen.Click("SaveTool");
+                Assert.Equal("3000|10|00", screen.Stored("GLAccountMasks", "MaskRank = 2")["TgtAccount"]);
                 screen.Click("EpiAddNewNEWGLACCOUNTMASKS");
                 Assert.Equal(3, screen.Trans.glAccountMasksView.dataView.Count);
             }

@@ -158,8 +158,8 @@ namespace GLBookEntry.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Types a text into a grid cell, or picks it in the cell's drop-down, and leaves the cell.</summary>
-        public void Edit(Infragistics.Win.UltraWinGrid.UltraGrid grid, int row, string column, string text)
+        /// <summary>Types a text into a grid cell, or picks it in the cell's drop-down, and leaves the cell or stays in it.</summary>
+        public void Edit(Infragistics.Win.UltraWinGrid.UltraGrid grid, int row, string column, string text, bool leave = true)
         {
             this.Select(grid, row);
             DataGridView view = grid.GridView;
@@ -170,7 +170,8 @@ namespace GLBookEntry.Tests
                 combo.SelectedIndex = combo.FindStringExact(text);
             else
                 view.EditingControl.Text = text;
-            view.EndEdit();
+            if (leave)
+                view.EndEdit();
             Application.DoEvents();
         }
 

@@ -4,6 +4,7 @@
 namespace Ice.Lib.Framework
 {
     using System;
+    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
     using System.Reflection;
@@ -117,19 +118,26 @@ namespace Ice.Lib.Framework
             this.trans.RefreshControls();
         }
 
-        /// <summary>Raises Validating and, where it isn't cancelled, Validated on the focused control, as leaving it does (Mono's Validate() doesn't reach into panels).</summary>
+        /// <summary>Raises Validating and, where none is cancelled, Validated on the focused control and those around it up to its container, as leaving it does (Mono's Validate() doesn't reach into panels; a grid ends its cell's edit).</summary>
         private bool ValidateFocusedControl()
         {
             Control focused = this.ActiveControl;
             while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
                 focused = ((ContainerControl)focused).ActiveControl;
-            if (focused == null || !focused.CausesValidation)
-                return true;
+            List<Control> left = new List<Control>();
+            for (Control c = focused; c != null && !(c is ContainerControl); c = c.Parent)
+                if (c.CausesValidation)
+                    left.Add(c);
             CancelEventArgs e = new CancelEventArgs();
-            typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { e });
-            if (!e.Cancel)
-                typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { EventArgs.Empty });
-            return !e.Cancel;
+            foreach (Control c in left)
+            {
+                typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+                if (e.Cancel)
+                    return false;
+            }
+            foreach (Control c in left)
+                typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+            return true;
         }
 
         private void RunTool(string key)

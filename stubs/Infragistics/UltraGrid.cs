@@ -149,6 +149,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); grid.Focus(); }
 
+        /// <summary>Validating the grid, as leaving it does, first ends the current cell's edit and writes it to its row.</summary>
+        protected override void OnValidating(CancelEventArgs e) { EndCellEdit(); base.OnValidating(e); }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)
