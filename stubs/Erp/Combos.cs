@@ -53,8 +53,7 @@ namespace Erp.UI.Controls.Combos
         /// <summary>A column of the current row of the view named by EpiBinding; "" while it has no row.</summary>
         private string BoundRowValue(string column)
         {
-            Ice.Lib.Framework.EpiDataView view = EpiTransaction == null || EpiBinding == null ? null : EpiTransaction.ViewNamed(EpiBinding.Split('.')[0]);
-            return view != null && view.HasRow ? view.dataView[view.Row][column].ToString() : "";
+            return EpiTransaction == null || EpiBinding == null ? "" : EpiTransaction.CurrentValue(EpiBinding.Split('.')[0], column);
         }
     }
 

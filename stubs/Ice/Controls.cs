@@ -448,8 +448,7 @@ namespace Ice.Lib.Framework
         private string AccountDescription(EpiGLAccountEditor editor)
         {
             string[] coaBinding = editor.EpiCOACodeColumn.Split('.');
-            EpiDataView view = this.trans.ViewNamed(coaBinding[0]);
-            string coa = view != null && view.HasRow ? view.dataView[view.Row][coaBinding[1]].ToString() : "";
+            string coa = this.trans.CurrentValue(coaBinding[0], coaBinding[1]);
             using (EpiBaseAdapter accounts = ProcessCaller.CreateAdapter(this.trans, "GLAcctDispAdapter"))
             {
                 DataTable table = accounts.SearchTable(new Ice.Lib.Searches.SearchOptions(Ice.Lib.Searches.SearchMode.AutoSearch));

@@ -334,6 +334,13 @@ namespace Ice.Lib.Framework
             return view;
         }
 
+        /// <summary>A column of the current row of the view of that name; "" while there is no such view or row.</summary>
+        public string CurrentValue(string viewName, string column)
+        {
+            EpiDataView view = this.ViewNamed(viewName);
+            return view != null && view.HasRow ? view.dataView[view.Row][column].ToString() : "";
+        }
+
         public void NotifyAll()
         {
             foreach (EpiDataView view in this.viewList)

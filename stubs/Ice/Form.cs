@@ -128,15 +128,17 @@ namespace Ice.Lib.Framework
             for (Control c = focused; c != null && !(c is ContainerControl); c = c.Parent)
                 if (c.CausesValidation)
                     left.Add(c);
+            MethodInfo validating = typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo validated = typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic);
             CancelEventArgs e = new CancelEventArgs();
             foreach (Control c in left)
             {
-                typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+                validating.Invoke(c, new object[] { e });
                 if (e.Cancel)
                     return false;
             }
             foreach (Control c in left)
-                typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+                validated.Invoke(c, new object[] { EventArgs.Empty });
             return true;
         }
 

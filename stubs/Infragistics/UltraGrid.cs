@@ -412,11 +412,15 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Ends the DataRowView edit of a row once a cell of it was committed.</summary>
         void CommitRow(int rowIndex)
         {
-            if (view == null || rowIndex < 0 || rowIndex >= grid.Rows.Count) return;
-            if (!(grid.Rows[rowIndex].DataBoundItem is DataRowView rv) || !rv.IsEdit) return;
+            DataRowView rv = view == null ? null : RowInEdit(rowIndex);
+            if (rv == null) return;
             try { rv.EndEdit(); }
             catch (Exception ex) { rv.CancelEdit(); OnCellDataError(new CellDataErrorEventArgs(ex)); }
         }
+
+        /// <summary>The row's DataRowView while it is being edited, else null.</summary>
+        DataRowView RowInEdit(int rowIndex) =>
+            rowIndex >= 0 && rowIndex < grid.Rows.Count && grid.Rows[rowIndex].DataBoundItem is DataRowView rv && rv.IsEdit ? rv : null;
 
         void OnGridDirtyStateChanged(object sender, EventArgs e)
         {
@@ -436,7 +440,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (args.StayInEditMode) return;
             bool focused = grid.ContainsFocus;
             Try(() => grid.CancelEdit());
-            if (e.RowIndex >= 0 && e.RowIndex < grid.Rows.Count && grid.Rows[e.RowIndex].DataBoundItem is DataRowView rv && rv.IsEdit) rv.CancelEdit(); // the row keeps no change
+            RowInEdit(e.RowIndex)?.CancelEdit(); // the row keeps no change
             if (focused && !grid.ContainsFocus) grid.Focus();
         }
 
