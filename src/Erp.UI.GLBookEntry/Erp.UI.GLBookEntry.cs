@@ -1345,7 +1345,7 @@ namespace Erp.UI.App.GLBookEntry
                     if (((node.NodeKey == "") 
                                 && (node.EpiDataView.dataView[node.EpiDataView.Row]["SysRowID"].ToString() != "")))
                     {
-                        node.NodeKey = node.EpiDataView.dataView[0]["SysRowID"].ToString();
+                        node.NodeKey = node.EpiDataView.dataView[node.EpiDataView.Row]["SysRowID"].ToString();
                     }
                     int rowPos = this.RowNumByRowIdent(node.EpiDataView, node.NodeKey);
                     if ((node.EpiDataView.Row != rowPos))
