@@ -275,7 +275,7 @@ namespace Erp.UI.App.GLBookEntry
 			// ======================
 			// EpiRowRule
 			// ======================
-			RowRule BookTypeNotifyRule = new RowRule("BookType", RuleCondition.NotEqual, 1);
+			RowRule BookTypeNotifyRule = new RowRule("BookType", RuleCondition.NotEqual, (int)BookType.Standard);
 			BookTypeNotifyRule.AddAction(RuleAction.AddControlSettings( this, "GLBook.MainBook", SettingStyle.Disabled));
 			view.AddRowRule(BookTypeNotifyRule);
 			
@@ -341,7 +341,7 @@ namespace Erp.UI.App.GLBookEntry
 			// ======================
 			// EpiRowRule
 			// ======================
-			RowRule rowRule3 = new RowRule("BookType", RuleCondition.EqualTo, 2);
+			RowRule rowRule3 = new RowRule("BookType", RuleCondition.EqualTo, (int)BookType.Consolidation);
 			rowRule3.AddAction(RuleAction.AddControlSettings( this, "GLBook.CorrAccounting", SettingStyle.Disabled));
 			view.AddRowRule(rowRule3);
 			
@@ -448,8 +448,7 @@ namespace Erp.UI.App.GLBookEntry
             {
                 return;
             }
-            string strColumnName = e.Column.ColumnName;
-            switch (strColumnName)
+            switch (e.Column.ColumnName)
             {
                 case "Package":
                     SetPackageSegmentMapFilter(e.ProposedValue.ToString());
@@ -468,7 +467,7 @@ namespace Erp.UI.App.GLBookEntry
             if (view.Row > -1)
             {
                 glBookPackageSegmentMapView.dataView.RowFilter = string.Format("BookID = '{0}' AND Package = '{1}'", view.dataView[view.Row]["BookID"].ToString(), package);
-                glBookPackageSegmentMapView.Notify(new EpiNotifyArgs(this, true, 0, 0));
+                glBookPackageSegmentMapView.Notify(new EpiNotifyArgs(this, true, 0, (int)EpiTransaction.NotifyType.Initialize));
             }
         }
 
@@ -517,7 +516,7 @@ namespace Erp.UI.App.GLBookEntry
                 string sGLAccount = string.Empty;
                 string sSegValue = string.Empty;
                 string sMessage = string.Empty;
-                this.getREAccountFromSearch(out sGLAccount, out sSegValue, out sMessage);
+                this.getGLAccountFromSearch(out sGLAccount, out sSegValue, out sMessage);
                 if ((sGLAccount.Length > 0) && string.IsNullOrWhiteSpace(sMessage))
                 {
                     try
@@ -569,7 +568,7 @@ namespace Erp.UI.App.GLBookEntry
                 string sGLAccount = string.Empty;
                 string sSegValue = string.Empty;
                 string sMessage = string.Empty;
-                this.getREAccountFromSearch(out sGLAccount, out sSegValue, out sMessage);
+                this.getGLAccountFromSearch(out sGLAccount, out sSegValue, out sMessage);
                 if ((sGLAccount.Length > 0) && string.IsNullOrWhiteSpace(sMessage))
                 {
                     try
@@ -932,12 +931,12 @@ namespace Erp.UI.App.GLBookEntry
         if (this.view.HasRow == false)
                 break;
             string sGLAccount = string.Empty;
-            string searchGainAccountDesc = string.Empty;
-            string sSegValue = string.Empty;
+            string sGainSegValue = string.Empty;
+            string sGainMessage = string.Empty;
 
-            this.getREAccountFromSearch(out sGLAccount, out searchGainAccountDesc, out sSegValue);
+            this.getGLAccountFromSearch(out sGLAccount, out sGainSegValue, out sGainMessage);
 
-            if ((sGLAccount.Length > 0) && string.IsNullOrWhiteSpace(sSegValue))
+            if ((sGLAccount.Length > 0) && string.IsNullOrWhiteSpace(sGainMessage))
             {
                 try
                 {
@@ -957,9 +956,9 @@ namespace Erp.UI.App.GLBookEntry
             }
             else
             {
-                if (!string.IsNullOrWhiteSpace(sSegValue))
+                if (!string.IsNullOrWhiteSpace(sGainMessage))
                 {
-                    Ice.Lib.EpiMessageBox.ShowLocale("InvalidGLAccount", "InvalidGLAccount_title", MessageBoxButtons.OK, MessageBoxIcon.Stop, sSegValue);
+                    Ice.Lib.EpiMessageBox.ShowLocale("InvalidGLAccount", "InvalidGLAccount_title", MessageBoxButtons.OK, MessageBoxIcon.Stop, sGainMessage);
                 }
             }
                     #endregion
@@ -970,12 +969,12 @@ namespace Erp.UI.App.GLBookEntry
                     if (this.view.HasRow == false)
                         break;
                     string sLossAccount = string.Empty;
-                    string searchLossAccountDesc = string.Empty;
                     string sLossSegValue = string.Empty;
+                    string sLossMessage = string.Empty;
 
-                    this.getREAccountFromSearch(out sLossAccount, out searchLossAccountDesc,  out sLossSegValue);
+                    this.getGLAccountFromSearch(out sLossAccount, out sLossSegValue,  out sLossMessage);
 
-                    if ((sLossAccount.Length > 0) && string.IsNullOrWhiteSpace(sLossSegValue))
+                    if ((sLossAccount.Length > 0) && string.IsNullOrWhiteSpace(sLossMessage))
                     {
                         try
                         {
@@ -995,9 +994,9 @@ namespace Erp.UI.App.GLBookEntry
                     }
                     else
                     {
-                        if (!string.IsNullOrWhiteSpace(sLossSegValue))
+                        if (!string.IsNullOrWhiteSpace(sLossMessage))
                         {
-                            Ice.Lib.EpiMessageBox.ShowLocale("InvalidGLAccount", "InvalidGLAccount_title", MessageBoxButtons.OK, MessageBoxIcon.Stop, sLossSegValue);
+                            Ice.Lib.EpiMessageBox.ShowLocale("InvalidGLAccount", "InvalidGLAccount_title", MessageBoxButtons.OK, MessageBoxIcon.Stop, sLossMessage);
                         }
                     }
                     #endregion 
@@ -1071,7 +1070,7 @@ namespace Erp.UI.App.GLBookEntry
 		/// Gets an account from the account search dialog 
         /// and validates its first segment value against the current chart of accounts, returning any message in <c>errMessage</c>
 		/// </summary>
-        private void getREAccountFromSearch(out string sGLAccount, out string sSegValue, out string errMessage)
+        private void getGLAccountFromSearch(out string sGLAccount, out string sSegValue, out string errMessage)
         {
             string sCustomFilter = string.Empty;
             errMessage = string.Empty;
@@ -1090,7 +1089,7 @@ namespace Erp.UI.App.GLBookEntry
             {
 
                 DataSet ds = (DataSet)Ice.Lib.Framework.ProcessCaller.LaunchSearch(this, "GLAcctDispAdapter", options);
-                if ((ds != null) && (ds != null ) && (ds.Tables[0].Rows.Count > 0))
+                if ((ds != null) && (ds.Tables[0].Rows.Count > 0))
                 {
                     sGLAccount = ds.Tables[0].Rows[0]["GLAccount"].ToString();
                     sSegValue = ds.Tables[0].Rows[0]["SegValue1"].ToString();
@@ -1320,7 +1319,7 @@ namespace Erp.UI.App.GLBookEntry
             {
                 if (false == isNewRow("GLBook"))
                 {
-                    string newKeyFieldVal = ((Control)tb).Text;
+                    string newKeyFieldVal = tb.Text;
                     bool getNewParent = false;
                     try
                     {
@@ -1328,7 +1327,7 @@ namespace Erp.UI.App.GLBookEntry
                     }
                     catch
                     {
-                        ((Control)tb).Text = this.KeyField;
+                        tb.Text = this.KeyField;
                         return false;
                     }
                     if (!getNewParent)
@@ -1336,14 +1335,14 @@ namespace Erp.UI.App.GLBookEntry
                         this.SetCurrentEvent(TransactionEvent.AddNew);
                         if (GetNew())
                         {
-                            ((Control)tb).Text = newKeyFieldVal;
+                            tb.Text = newKeyFieldVal;
                             GLBookView.dataView[GLBookView.Row]["BookID"] = newKeyFieldVal;
                             GLBookView.Notify(new EpiNotifyArgs(this, GLBookView.Row, GLBookView.Column));
                         }
                         else
                         {
                             retVal = false;
-                            ((Control)tb).Text = this.KeyField;
+                            tb.Text = this.KeyField;
                             this.UndoChanges();
                         }
                     }
@@ -1420,7 +1419,7 @@ namespace Erp.UI.App.GLBookEntry
             {
 
                 DataSet ds = (DataSet)Ice.Lib.Framework.ProcessCaller.LaunchSearch(this, "GLAcctDispAdapter", options);
-                if ((ds != null) && (ds != null) && (ds.Tables[0].Rows.Count > 0))
+                if ((ds != null) && (ds.Tables[0].Rows.Count > 0))
                 {
                     searchREAccount = ds.Tables[0].Rows[0]["GLAccount"].ToString();
                     searchREAccountDesc = ds.Tables[0].Rows[0]["AccountDesc"].ToString();
@@ -1436,7 +1435,7 @@ namespace Erp.UI.App.GLBookEntry
         private string getRndAccountFromSearch()
         {
             string searchFilter = string.Empty;
-            string searchREAccount = string.Empty;
+            string searchRndAccount = string.Empty;
             string sCOACode = this.view.dataView[this.view.Row]["COACode"].ToString();
 
             Ice.Lib.Searches.SearchOptions options = new Ice.Lib.Searches.SearchOptions(Ice.Lib.Searches.SearchMode.ShowDialog);
@@ -1450,9 +1449,9 @@ namespace Erp.UI.App.GLBookEntry
             {
 
                 DataSet ds = (DataSet)Ice.Lib.Framework.ProcessCaller.LaunchSearch(this, "GLAcctDispAdapter", options);
-                if ((ds != null) && (ds != null) && (ds.Tables[0].Rows.Count > 0))
+                if ((ds != null) && (ds.Tables[0].Rows.Count > 0))
                 {
-                    searchREAccount = ds.Tables[0].Rows[0]["GLAccount"].ToString();
+                    searchRndAccount = ds.Tables[0].Rows[0]["GLAccount"].ToString();
                 }
 
             }
@@ -1460,14 +1459,14 @@ namespace Erp.UI.App.GLBookEntry
             {
                 Ice.Lib.ExceptionBox.Show(ex);
             }
-            return searchREAccount;
+            return searchRndAccount;
         }
 
         private string getNatAccountFromSearch()
         {
 
             string searchFilter = string.Empty;
-            string searchCOACode = string.Empty;
+            string searchNatAccount = string.Empty;
 
             try
             {
@@ -1483,9 +1482,9 @@ namespace Erp.UI.App.GLBookEntry
                 options.CustomArgs["COACode"] = this.view.dataView[this.view.Row]["COACode"].ToString();
 
                 DataSet ds = (DataSet)Ice.Lib.Framework.ProcessCaller.LaunchSearch(this, "COASegValuesAdapter", options);
-                if ((ds != null) && (ds != null) && (ds.Tables[0].Rows.Count > 0))
+                if ((ds != null) && (ds.Tables[0].Rows.Count > 0))
                 {
-                    searchCOACode = ds.Tables[0].Rows[0]["SegmentCode"].ToString();
+                    searchNatAccount = ds.Tables[0].Rows[0]["SegmentCode"].ToString();
                 }
 
             }
@@ -1493,7 +1492,7 @@ namespace Erp.UI.App.GLBookEntry
             {
                 Ice.Lib.ExceptionBox.Show(ex);
             }
-            return searchCOACode;
+            return searchNatAccount;
         }
 
 
@@ -1553,9 +1552,7 @@ namespace Erp.UI.App.GLBookEntry
                             cGLBookID = this.GLBookView.dataView[this.GLBookView.Row]["BookID"].ToString();
                         else
                         {                          
-                            System.Data.DataRow drCurrpRow;
-                            drCurrpRow = drOut;
-                            cGLBookID = drCurrpRow["BookID"].ToString();
+                            cGLBookID = drOut["BookID"].ToString();
                         }
 
                         if (!this.askForUpdateGLBook(cGLBookID))
@@ -1899,8 +1896,7 @@ namespace Erp.UI.App.GLBookEntry
             }
 
 
-            string strColumnName = e.Column.ColumnName;
-            switch (strColumnName)
+            switch (e.Column.ColumnName)
             {
                 case "MainBook":
                     gridCheckMainBook();
@@ -2173,9 +2169,7 @@ namespace Erp.UI.App.GLBookEntry
             bool isValid = true;
             string reAccDesc = "";
             string warningMessages = "";
-            string[] segments = new string[20];
-
-            segments = parseSegments(glAccount);
+            string[] segments = parseSegments(glAccount);
 
             string seg1, seg2, seg3, seg4, seg5, seg6, seg7, seg8, seg9, seg10, seg11, seg12, seg13, seg14, seg15, seg16, seg17, seg18, seg19, seg20;
 
@@ -2241,9 +2235,7 @@ namespace Erp.UI.App.GLBookEntry
                     string actTypeMessage = EpiString.GetString("RevisionsReview");
                     string[] stringSeparators = new string[] { "~" };
 
-                    string[] lines;
-                    lines = actTypeList.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
-                    foreach (string actType in lines)
+                    foreach (string actType in actTypeList.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries))
                     {
                         actTypeMessage += Environment.NewLine + actType;
                     }
@@ -2258,9 +2250,7 @@ namespace Erp.UI.App.GLBookEntry
 
         private string[] parseSegments(string glAccount)
         {
-            String[] segments = new String[20];
-            segments = glAccount.Split('|');
-            return segments;
+            return glAccount.Split('|');
         }
 
         private void getGLAccountSegValues(string[] segments
