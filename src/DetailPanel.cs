@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 namespace Erp.UI.App.GLBookEntry
 {
     /// <summary>
-    /// Detail (1.1) Layout Panel Class.
+    /// Detail Layout Panel Class.
     /// </summary>
     public class DetailPanel : EpiBasePanel
     {

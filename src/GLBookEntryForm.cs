@@ -87,20 +87,20 @@ namespace Erp.UI.App.GLBookEntry
         }
         
         public GLBookEntryForm(Ice.Lib.Framework.EpiTransaction iTrans) : 
-                base(((Ice.Lib.Framework.IEpiTransaction)(iTrans)))
+                base(iTrans)
         {
             this.InitializeComponent();
             this.trans = ((Erp.UI.App.GLBookEntry.Transaction)(iTrans));
-            if ((((Ice.Lib.Framework.EpiTransaction)(this.trans)).PrimaryAdapter != null))
+            if ((this.trans.PrimaryAdapter != null))
             {
-                this.SearchName = ((Ice.Lib.Framework.EpiBaseAdapter)(((Ice.Lib.Framework.EpiTransaction)(this.trans)).PrimaryAdapter)).PrimarySearchForm;
+                this.SearchName = this.trans.PrimaryAdapter.PrimarySearchForm;
             }
             this.trans.StatusPanel = this.baseStatusBar.Panels["sbpStatus"];
             this.SetupToolbarImages(this.baseToolbarsManager);
             this.epiTreeViewPanel1.MethodTree.AutoActivateNode = true;
             this.epiTreeViewPanel1.MethodTree.Trans = this.trans;
-            ((Ice.Lib.Framework.JobLib.MethodTree)(this.epiTreeViewPanel1.MethodTree)).NodeChanging += new Ice.Lib.Framework.JobLib.MethodTree.NodeChangingHandler(this.tree_NodeChanging);
-            ((Ice.Lib.Framework.JobLib.MethodTree)(this.epiTreeViewPanel1.MethodTree)).NodeChanged += new Ice.Lib.Framework.JobLib.MethodTree.NodeChangedHandler(this.tree_NodeChanged);
+            this.epiTreeViewPanel1.MethodTree.NodeChanging += new Ice.Lib.Framework.JobLib.MethodTree.NodeChangingHandler(this.tree_NodeChanging);
+            this.epiTreeViewPanel1.MethodTree.NodeChanged += new Ice.Lib.Framework.JobLib.MethodTree.NodeChangedHandler(this.tree_NodeChanged);
             string[] dataColumns = new string[] {
                     "Description"};
             string[] linkColumns = new string[] {
@@ -215,8 +215,8 @@ namespace Erp.UI.App.GLBookEntry
                     this.mainPanel1.retainedEarnPanel1.grdAltList.KeyDown -= new System.Windows.Forms.KeyEventHandler(this.grid_KeyDown);
                     this.mainPanel1.retainedEarnPanel1.grdAltList.BeforeRowsDeleted -= new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.grid_BeforeRowsDeleted);
                     this.trans.ResetMenus -= new Erp.UI.App.GLBookEntry.Transaction.ResetMenusHandler(this.trans_ResetMenus);
-                    ((Ice.Lib.Framework.JobLib.MethodTree)(this.epiTreeViewPanel1.MethodTree)).NodeChanging -= new Ice.Lib.Framework.JobLib.MethodTree.NodeChangingHandler(this.tree_NodeChanging);
-                    ((Ice.Lib.Framework.JobLib.MethodTree)(this.epiTreeViewPanel1.MethodTree)).NodeChanged -= new Ice.Lib.Framework.JobLib.MethodTree.NodeChangedHandler(this.tree_NodeChanged);
+                    this.epiTreeViewPanel1.MethodTree.NodeChanging -= new Ice.Lib.Framework.JobLib.MethodTree.NodeChangingHandler(this.tree_NodeChanging);
+                    this.epiTreeViewPanel1.MethodTree.NodeChanged -= new Ice.Lib.Framework.JobLib.MethodTree.NodeChangedHandler(this.tree_NodeChanged);
                     this.trans.CurrencyAcctTypeChange -= new Erp.UI.App.GLBookEntry.Transaction.CurrencyAcctTypeHandler(this.trans_CurrencyAcctTypeChange);
                     this.trans.RevaluationRateTypeChange -= new Erp.UI.App.GLBookEntry.Transaction.RevaluationRateTypeChangeHandler(this.trans_RevaluationRateTypeChange);
                     this.trans.COAMapRelatedDataChanged -= new Erp.UI.App.GLBookEntry.Transaction.COAMapRelatedDataChangedHandler(this.trans_COAMapRelatedDataChanged);
@@ -921,7 +921,7 @@ namespace Erp.UI.App.GLBookEntry
         {
             try
             {
-                bool retVal = this.trans.OnUpdate();
+                this.trans.OnUpdate();
             }
             catch
             {
@@ -1167,8 +1167,8 @@ namespace Erp.UI.App.GLBookEntry
             this.trans.SetCurrentEvent(Ice.Lib.Framework.TransactionEvent.AddNew);
             if (this.trans.GetNew())
             {
-                string _file = FormFunctions.GetActiveSheetKey(this.mainPanel1);
-                if ((_file == "listPanel1"))
+                string activeSheet = FormFunctions.GetActiveSheetKey(this.mainPanel1);
+                if ((activeSheet == "listPanel1"))
                 {
                     this.mainPanel1.listPanel1.grdList.FocusFirstVisibleColumn();
                 }
@@ -1184,8 +1184,8 @@ namespace Erp.UI.App.GLBookEntry
             this.trans.SetCurrentEvent(Ice.Lib.Framework.TransactionEvent.AddNew);
             if (this.trans.GetNewGLAccountMasks())
             {
-                string _file = FormFunctions.GetActiveSheetKey(this.mainPanel1);
-                if ((_file != "retainedEarnPanel1"))
+                string activeSheet = FormFunctions.GetActiveSheetKey(this.mainPanel1);
+                if ((activeSheet != "retainedEarnPanel1"))
                 {
                     this.mainPanel1.retainedEarnPanel1.Focus();
                 }
